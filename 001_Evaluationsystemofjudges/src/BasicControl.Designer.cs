@@ -1,4 +1,5 @@
 using MyProject;
+using DataClass;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -32,7 +33,7 @@ namespace Evaluation_system_of_judges
         public int xuhao = 0;
         private bool _bool_Edit;
         Class_Move move;
-        double dou_bili = 1;
+        public double dou_bili = 1;
         public BasicControl(int int_xuhao, DataRow row)
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
@@ -52,7 +53,7 @@ namespace Evaluation_system_of_judges
         {
             try
             {
-                if (!Class_Function.SetPhoto(panel2, "6", "系统设置"))
+                if (!DealdbImg.SetPhoto(panel2, "6", "系统设置"))
                     panel2.BackColor = Class_Function.ReadIniColor("环节设置", "背景颜色", "White");
                 else
                 {
@@ -164,20 +165,20 @@ namespace Evaluation_system_of_judges
         {
             if (Class_Function.SetColor("环节设置", "背景颜色", Lb_Name))
             {
-                Class_Function.SetNullImage(panel2, "6", "系统设置", false);
+                DealdbImg.SetNullImage(panel2, "6", "系统设置", false);
                 SetFormat();
             }
         }
 
         private void 重置底图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.SetNullImage(panel2, "6", "系统设置", false);
+            DealdbImg.SetNullImage(panel2, "6", "系统设置", false);
             SetFormat();
         }
 
         private void 更换姓名底图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Class_Function.ChangePhoto(panel2, "6", "系统设置", 200))
+            if (DealdbImg.ChangePhoto(panel2, "6", "系统设置"))
             {
                 panel2.BackColor = Color.Transparent;
             }
@@ -208,8 +209,8 @@ namespace Evaluation_system_of_judges
             tb_name.Visible = false;
             button1.Visible = false;
             Lb_Name.Visible = true;
-            this.Lb_Name.Text = str;
-            MyMc.getsqlcom("update 环节设置 set 名称='" + str.Replace("'", "''") + "' where id=" + ID);
+            this.Str_name = str;
+            MyMc.getsqlcom("update 环节设置 set 别名='" + str.Replace("'", "''") + "' where id=" + ID);
         }
 
         /// <summary>
@@ -277,20 +278,20 @@ namespace Evaluation_system_of_judges
             Class_Function.WriteIni("环节设置", "对齐方式", "下右");
         }
 
-        private void BasicControl_Click(object sender, EventArgs e)
+        public void BasicControl_Click(object sender, EventArgs e)
         {
             if (Bool_Edit) return;
-            MyModule.id_huanjie = ID;
-            MyModule.Str_huanjiename = Str_name;
-            MyModule.dou_bili = dou_bili;
-            if (Class_Function.Frm_main != null && Class_Function.Frm_main.list_form1 != null &&
-                Class_Function.Frm_main.list_form1.Count > 0)
+            MyProjectPublicVar.id_huanjie = ID;
+            MyProjectPublicVar.Str_huanjiename = Str_name;
+            MyProjectPublicVar.dou_bili = dou_bili;
+            if (MyPublicVar.Frm_main != null && MyPublicVar.Frm_main.list_form != null &&
+                MyPublicVar.Frm_main.list_form.Count > 0)
             {
-                ((Form1)Class_Function.Frm_main.list_form1[0]).control_flag.Str_name = this.Str_name;
+                ((Form1)MyPublicVar.Frm_main.list_form[0]).control_flag.Str_name = this.Str_name;
             }
             if (UserControlBtnClicked != null)
             {
-                UserControlBtnClicked(sender, new EventArgs());
+                UserControlBtnClicked(this, new EventArgs());
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Text;
 using System.ComponentModel;
+using DataClass;
 namespace Evaluation_system_of_judges
 {
     /// <summary>
@@ -84,7 +85,7 @@ namespace Evaluation_system_of_judges
                     // The background is handled only when Bool_SetImage is on. If SetPhoto reports
                     // success the back colour becomes Transparent; otherwise the saved "背景颜色" is
                     // used, defaulting to White.
-                    if (!Class_Function.SetPhoto(this, this.str_id, "系统设置"))
+                    if (!DealdbImg.SetPhoto(this, this.str_id, "系统设置"))
                     {
                         this.BackColor = Class_Function.ReadIniColor(str, "背景颜色", "White");
                     }
@@ -159,7 +160,7 @@ namespace Evaluation_system_of_judges
         //设置背景LOGO
         private void 设置背景图片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (Class_Function.ChangePhoto(this, str_id, "系统设置", 100))
+            if (DealdbImg.ChangePhoto(this, str_id, "系统设置"))
             {
                 // This matches SetFormat, which also makes the back colour Transparent when an
                 // image is set.
@@ -169,7 +170,7 @@ namespace Evaluation_system_of_judges
         //重置背景图片
         private void 重置背景图片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.SetNullImage(this, str_id, "系统设置", false);
+            DealdbImg.SetNullImage(this, str_id, "系统设置", false);
             // The format is reapplied so the saved background colour returns once the image is
             // gone.
             SetFormat();
@@ -246,7 +247,7 @@ namespace Evaluation_system_of_judges
             // The image is cleared only when SetColor reports that a colour was chosen.
             if (Class_Function.SetColor(str, "背景颜色", this))
             {
-                Class_Function.SetNullImage(this, str_id, "系统设置", false);
+                DealdbImg.SetNullImage(this, str_id, "系统设置", false);
                 SetFormat();
             }
         }
@@ -257,14 +258,14 @@ namespace Evaluation_system_of_judges
             // Transparent is saved under the same key that SetFormat reads for the background
             // colour. The image is then cleared and the format reapplied so the change shows.
             Class_Function.WriteIni(this.str, "背景颜色", new ColorConverter().ConvertToInvariantString(Color.Transparent));
-            Class_Function.SetNullImage(this, str_id, "系统设置", false);
+            DealdbImg.SetNullImage(this, str_id, "系统设置", false);
             SetFormat();
         }
         #endregion
         #region 编辑
         private bool _bool_Edit;//编辑模式
         private Class_Move move;
-        string str_id;
+        public string str_id;
 
         /// <summary>
         /// 是否可编辑

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using MyProject;
+using DataClass;
 namespace Evaluation_system_of_judges
 {
     public partial class Control_Pw : UserControl
@@ -137,11 +138,11 @@ namespace Evaluation_system_of_judges
                 tb_score.Font = Class_Function.ReadIniFont("评委", "分数字体", "微软雅黑, 14pt, style=Bold");
                 Bool_Pic_Pw = Class_Function.ReadIniBool("评委", "是否可见", "True");
                 Tag = xuhao.ToString();
-                Class_Function.SetPhoto(panel2, "4", "系统设置");
+                DealdbImg.SetPhoto(panel2, "4", "系统设置");
                 // The photo is loaded only when it is shown.
                 if (Bool_Pic_Pw)
                 {
-                    Class_Function.SetPhoto(pic_Zp, ID.ToString(), "评委信息"); //加载照片
+                    DealdbImg.SetPhoto(pic_Zp, ID.ToString(), "评委信息"); //加载照片
                 }
             }
             catch (Exception ex)
@@ -251,7 +252,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e"></param>
         private void 更换照片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.ChangePhoto(pic_Zp, ID.ToString(), "评委信息",200);
+            DealdbImg.ChangePhoto(pic_Zp, ID.ToString(), "评委信息");
         }
         #endregion
         #region 限制分数输入
@@ -317,7 +318,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e"></param>
         private void 更换姓名底图ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.ChangePhoto(panel2,"4","系统设置",200);
+            DealdbImg.ChangePhoto(panel2, "4", "系统设置");
         }
         #endregion
         #region 删除评委ToolStripMenuItem_Click
@@ -361,9 +362,14 @@ namespace Evaluation_system_of_judges
             tb_name.Visible = false;
             button1.Visible = false;
             Lb_Name.Visible = true;
-            Lb_Name.Text = str_name;
+            Str_name = str_name;
             // Single quotes are doubled so the name stays one SQL string literal.
             MyMc.getsqlcom("update 评委信息 set 评委姓名='"+str_name.Replace("'", "''")+"' where id="+ID);
+        }
+
+        public void Control_GotFocus(object sender, EventArgs e)
+        {
+            tb_score.Focus();
         }
 
         private void tb_name_KeyDown(object sender, KeyEventArgs e)
@@ -376,8 +382,8 @@ namespace Evaluation_system_of_judges
         private void tb_score_Leave(object sender, EventArgs e)
         {
             // Skipped when the box is empty or the score sheet is not open.
-            if (!string.IsNullOrEmpty(tb_score.Text)&& Class_Function .Frm_score!=null )
-            Class_Function.Frm_score.list[xuhao - 1].Str_Score = double.Parse(tb_score.Text);
+            if (!string.IsNullOrEmpty(tb_score.Text)&& MyPublicVar.Frm_score!=null )
+            MyPublicVar.Frm_score.list[xuhao - 1].Str_Score = double.Parse(tb_score.Text);
         }
 
         private void tb_score_TextChanged(object sender, EventArgs e)
@@ -390,7 +396,7 @@ namespace Evaluation_system_of_judges
             // Nothing is pushed while the text is empty or ends in a bare point or in one to three
             // zeros after a point, so partial input such as "9." or "9.50" is not parsed
             // mid-typing. xuhao is one-based: xuhao 1 writes to list[0].
-            Class_Function.Frm_main.frm_score.list[xuhao-1].Str_Score = double.Parse(tb_score.Text);
+            MyPublicVar.Frm_score.list[xuhao-1].Str_Score = double.Parse(tb_score.Text);
         }
     }
 }

@@ -927,7 +927,7 @@ namespace Evaluation_system_of_judges
 
         private void 更换背景图片ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DealdbImg.ChangePhoto(this, "id", "系统设置");
+            DealdbImg.ChangePhoto(this, "1", "系统设置");
         }
 
         private void 添加评委ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2068,11 +2068,11 @@ namespace Evaluation_system_of_judges
             this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.timer3 = new System.Windows.Forms.Timer(this.components);
             this.timer4 = new System.Windows.Forms.Timer(this.components);
-            this.control_flag = new MyProject.Control_BQ();
-            this.control_time = new MyProject.Control_BQ();
-            this.Lb_max = new MyProject.Control_BQ();
-            this.Lb_min = new MyProject.Control_BQ();
-            this.Lb_score = new MyProject.Control_BQ();
+            this.control_flag = new Control_BQ();
+            this.control_time = new Control_BQ();
+            this.Lb_max = new Control_BQ();
+            this.Lb_min = new Control_BQ();
+            this.Lb_score = new Control_BQ();
             this.contextMenuStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_Zp)).BeginInit();
             this.contextMenuStrip2.SuspendLayout();
@@ -2756,6 +2756,7 @@ namespace Evaluation_system_of_judges
             this.BackColor = System.Drawing.SystemColors.Control;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(1024, 768);
+            this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.control_flag);
             this.Controls.Add(this.control_time);

@@ -340,7 +340,7 @@ namespace Evaluation_system_of_judges
                                 sqllist.Add(new SqlStrParameter(msql, (i + 1), dt.Rows[i]["评委姓名"].ToString()));                           
                             }
                             MyMc.getsqlcom(sqllist);
-                            IniPingWei();
+                            inipingwei();
                         }
                         catch (Exception w)
                         {

@@ -1,9 +1,6 @@
 using Aspose.Cells;
 using DataClass;
 using Evaluation_system_of_judges.Properties;
-using MQTTnet;
-using MQTTnet.Client;
-using MQTTnet.Protocol;
 using MyProject;
 using Paway.Windows.Forms;
 using QuizshowRegClass;
@@ -373,6 +370,8 @@ namespace Evaluation_system_of_judges
             MyPublicVar.Frm_score = new Form1();
             MyPublicVar.Frm_result = new Form2();
             MyPublicVar.Frm_home = new Frm_Home();
+            MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_score.userToolTar1_UserControlTextChange;
+            MyPublicVar.Frm_score.FormClosed += this.Frm_score_FormClosed;
             this.list_form = new List<Form>();
             MyPublicVar.Frm_score.Size = this.size;
             MyPublicVar.Frm_result.Size = this.size;
@@ -386,6 +385,9 @@ namespace Evaluation_system_of_judges
             if (this.MyMc.getDataTable("select * from 环节设置").Rows.Count > 1)
             {
                 MyPublicVar.Frm_choose = new Frm_Choose();
+                MyPublicVar.Frm_choose.bool_yulan = true;
+                MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_choose.userToolTar1_UserControlTextChange;
+                MyPublicVar.Frm_choose.FormClosed += this.Frm_choose_FormClosed;
                 MyPublicVar.Frm_choose.Size = this.size;
                 this.list_form.Add(MyPublicVar.Frm_choose);
                 return;
@@ -417,11 +419,15 @@ namespace Evaluation_system_of_judges
             ScoreFormat();
             IniSet();
             LoadData();
-            IniPingWei();
+            inipingwei();
             MyProjectPublicVar.toolbar = new ToolTarForm();
             // The toolbar form is made non-top-level so that it can be hosted inside another
             // control.
             MyProjectPublicVar.toolbar.TopLevel = false;
+            MyProjectPublicVar.toolbar.FormBorderStyle = FormBorderStyle.None;
+            MyProjectPublicVar.toolbar.Dock = DockStyle.Fill;
+            this.panel6.Controls.Add(MyProjectPublicVar.toolbar);
+            MyProjectPublicVar.toolbar.Show();
             CheckAllDevice();
         }
         private void ShowForm(string str_flag)
@@ -449,6 +455,8 @@ namespace Evaluation_system_of_judges
                 if (MyPublicVar.Frm_choose == null)
                 {
                     MyPublicVar.Frm_choose = new Frm_Choose();
+                    MyPublicVar.Frm_choose.bool_yulan = true;
+                    MyPublicVar.Frm_choose.FormClosed += this.Frm_choose_FormClosed;
                 }
                 // The exit button is made visible every time the round-choice form is opened from
                 // here.

@@ -20,7 +20,7 @@ namespace Evaluation_system_of_judges
         }
         DataClass.MyModule MyMc = new DataClass.MyModule();
         System.Data.DataTable dt;
-        public System.Collections.Generic.List<MyProject.Control_BQ> list;
+        public System.Collections.Generic.List<BasicControl> list;
         public string PressStr;
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.ToolStripMenuItem 编辑界面ToolStripMenuItem;

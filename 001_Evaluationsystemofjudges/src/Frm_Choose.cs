@@ -28,22 +28,15 @@ namespace Evaluation_system_of_judges
         {
             this.dt = this.MyMc.getDataTable("select * from 环节设置 order by id");
 
-            this.list = new List<Control_BQ>();
+            this.list = new List<BasicControl>();
 
             // The loop counts from 1 so that i is the button's sequence number, and row i - 1
             // supplies its data.
             for (int i = 1; i <= this.dt.Rows.Count; i++)
             {
-                Control_BQ control = new Control_BQ(i, "环节设置");
-                control.Bool_SetImage = true;
-                control.str_id = "6";
-                control.SetFormat();
-                control.Str_name = this.dt.Rows[i - 1]["别名"].ToString();
-                control.ID = int.Parse(this.dt.Rows[i - 1]["ID"].ToString());
-
-                // TryParse leaves dou_bili at 0 when the score weight cell is empty or not a
-                // number.
-                double.TryParse(this.dt.Rows[i - 1]["分数占比"].ToString(), out control.dou_bili);
+                // The button reads its name (别名), id and score weight (分数占比) from its row;
+                // TryParse leaves dou_bili at 0 when the weight cell is empty or not a number.
+                BasicControl control = new BasicControl(i, this.dt.Rows[i - 1]);
                 // The click handler is attached only if the contest has already started when the
                 // form is built. Starting it later does not make these buttons respond.
                 if (MyProjectPublicVar.bool_start)
@@ -63,7 +56,7 @@ namespace Evaluation_system_of_judges
         {
             if (MyPublicVar.Frm_score != null)
             {
-                Control_BQ control = (Control_BQ)sender;
+                BasicControl control = (BasicControl)sender;
 
                 // These shared fields must be set before ShowData, which runs on the score form.
                 MyProjectPublicVar.id_huanjie = control.ID;
@@ -229,11 +222,11 @@ namespace Evaluation_system_of_judges
                         // wrong entry does not carry over.
                         PressStr = "";
 
-                        Control_BQ control = this.list.Find(s => (s.xuhao == keydata));
+                        BasicControl control = this.list.Find(s => (s.xuhao == keydata));
 
                         if (control != null && control.Enabled)
                         {
-                            control.Control_BQ_Click(control, new EventArgs());
+                            control.BasicControl_Click(control, new EventArgs());
                         }
 
                     }

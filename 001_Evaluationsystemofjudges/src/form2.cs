@@ -681,6 +681,7 @@ namespace Evaluation_system_of_judges
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(1022, 752);
+            this.ContextMenuStrip = this.contextMenuStrip1;
             this.Controls.Add(this.pictureBox1);
             this.Controls.Add(this.dataGridView1);
             this.DoubleBuffered = true;

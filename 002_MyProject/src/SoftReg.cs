@@ -9,6 +9,7 @@ namespace MyProject
     using System.Runtime.InteropServices;
     using Microsoft.Win32;
     using Paway.Windows.Forms;
+    using DataClass;
 
     public class SoftReg
     {
