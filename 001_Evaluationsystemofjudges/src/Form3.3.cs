@@ -52,6 +52,8 @@ namespace Evaluation_system_of_judges
                 }
             }
             xuhao.Text = GridView_UserInfo.Columns[0].HeaderText + ":";
+            // Lays the columns out again by their new fill weights.
+            GridView_UserInfo.PerformLayout();
             LoadHuanJie();
         }
 
@@ -83,7 +85,7 @@ namespace Evaluation_system_of_judges
         public void inipingwei()
         {
             int row = GridView_PingWeiInfo.CurrentCell == null ? 0 : GridView_PingWeiInfo.CurrentCell.RowIndex;
-            datatabel = MyMc.getDataTable("select * from 评委信息 order by id");
+            DataTable table = MyMc.getDataTable("select * from 评委信息 order by id");
             List<object> scores = null;
             if (MyPublicVar.Frm_score != null)
             {
@@ -92,14 +94,17 @@ namespace Evaluation_system_of_judges
                 {
                     object player = players.Rows[MyPublicVar.Frm_score.xuhao]["id"];
                     List<SqlStrParameter> l_sql = new List<SqlStrParameter>();
-                    foreach (DataRow dr in datatabel.Rows)
+                    foreach (DataRow dr in table.Rows)
                     {
                         l_sql.Add(new SqlStrParameter("select 分数 from 分数 where 选手=? and 评委=? and 环节=?", player, dr["id"], MyProjectPublicVar.id_huanjie));
                     }
                     scores = MyMc.getobjectsqlcom(l_sql);
                 }
             }
+            // The rows go before the table is swapped, since clearing them moves the selection,
+            // whose handler reads the old table.
             GridView_PingWeiInfo.Rows.Clear();
+            datatabel = table;
             for (int i = 0; i < datatabel.Rows.Count; i++)
             {
                 DataRow dr = datatabel.Rows[i];

@@ -483,20 +483,18 @@ namespace Evaluation_system_of_judges
             // 
             // check_time
             // 
-            this.check_time.AutoSize = true;
             this.check_time.Location = new System.Drawing.Point(10, 20);
             this.check_time.Name = "check_time";
-            this.check_time.Size = new System.Drawing.Size(70, 21);
+            this.check_time.Size = new System.Drawing.Size(100, 24);
             this.check_time.TabIndex = 0;
             this.check_time.Text = "倒计时";
             this.check_time.CheckedChanged += new System.EventHandler(this.check_time_CheckedChanged);
             // 
             // check_time1
             // 
-            this.check_time1.AutoSize = true;
             this.check_time1.Location = new System.Drawing.Point(120, 20);
             this.check_time1.Name = "check_time1";
-            this.check_time1.Size = new System.Drawing.Size(70, 21);
+            this.check_time1.Size = new System.Drawing.Size(100, 24);
             this.check_time1.TabIndex = 1;
             this.check_time1.Text = "正计时";
             this.check_time1.CheckedChanged += new System.EventHandler(this.check_time1_CheckedChanged);
@@ -569,36 +567,36 @@ namespace Evaluation_system_of_judges
             // 
             // check_1
             // 
-            this.check_1.AutoSize = true;
             this.check_1.Location = new System.Drawing.Point(10, 20);
             this.check_1.Name = "check_1";
+            this.check_1.Size = new System.Drawing.Size(155, 24);
             this.check_1.TabIndex = 0;
             this.check_1.Text = "去掉最高最低分";
             this.check_1.CheckedChanged += new System.EventHandler(this.check_1_CheckedChanged);
             // 
             // check_2
             // 
-            this.check_2.AutoSize = true;
             this.check_2.Location = new System.Drawing.Point(170, 20);
             this.check_2.Name = "check_2";
+            this.check_2.Size = new System.Drawing.Size(140, 24);
             this.check_2.TabIndex = 1;
             this.check_2.Text = "平均分";
             this.check_2.CheckedChanged += new System.EventHandler(this.check_2_CheckedChanged);
             // 
             // check_3
             // 
-            this.check_3.AutoSize = true;
             this.check_3.Location = new System.Drawing.Point(10, 48);
             this.check_3.Name = "check_3";
+            this.check_3.Size = new System.Drawing.Size(155, 24);
             this.check_3.TabIndex = 2;
             this.check_3.Text = "累计总分";
             this.check_3.CheckedChanged += new System.EventHandler(this.check_3_CheckedChanged);
             // 
             // check_4
             // 
-            this.check_4.AutoSize = true;
             this.check_4.Location = new System.Drawing.Point(170, 48);
             this.check_4.Name = "check_4";
+            this.check_4.Size = new System.Drawing.Size(140, 24);
             this.check_4.TabIndex = 3;
             this.check_4.Text = "评委系数";
             this.check_4.CheckedChanged += new System.EventHandler(this.check_4_CheckedChanged);
@@ -643,18 +641,18 @@ namespace Evaluation_system_of_judges
             // 
             // radio_1
             // 
-            this.radio_1.AutoSize = true;
             this.radio_1.Location = new System.Drawing.Point(10, 23);
             this.radio_1.Name = "radio_1";
+            this.radio_1.Size = new System.Drawing.Size(65, 24);
             this.radio_1.TabIndex = 0;
             this.radio_1.Text = "显示";
             this.radio_1.CheckedChanged += new System.EventHandler(this.radio_1_CheckedChanged);
             // 
             // radio_2
             // 
-            this.radio_2.AutoSize = true;
             this.radio_2.Location = new System.Drawing.Point(80, 23);
             this.radio_2.Name = "radio_2";
+            this.radio_2.Size = new System.Drawing.Size(65, 24);
             this.radio_2.TabIndex = 1;
             this.radio_2.Text = "隐藏";
             this.radio_2.CheckedChanged += new System.EventHandler(this.radio_2_CheckedChanged);
@@ -677,36 +675,36 @@ namespace Evaluation_system_of_judges
             // 
             // radio_usb
             // 
-            this.radio_usb.AutoSize = true;
             this.radio_usb.Location = new System.Drawing.Point(10, 20);
             this.radio_usb.Name = "radio_usb";
+            this.radio_usb.Size = new System.Drawing.Size(95, 24);
             this.radio_usb.TabIndex = 0;
             this.radio_usb.Text = "USB基站";
             this.radio_usb.CheckedChanged += new System.EventHandler(this.radio_usb_CheckedChanged);
             // 
             // radio_tcp
             // 
-            this.radio_tcp.AutoSize = true;
             this.radio_tcp.Location = new System.Drawing.Point(110, 20);
             this.radio_tcp.Name = "radio_tcp";
+            this.radio_tcp.Size = new System.Drawing.Size(105, 24);
             this.radio_tcp.TabIndex = 1;
             this.radio_tcp.Text = "网络基站";
             this.radio_tcp.CheckedChanged += new System.EventHandler(this.radio_tcp_CheckedChanged);
             // 
             // radio_52
             // 
-            this.radio_52.AutoSize = true;
             this.radio_52.Location = new System.Drawing.Point(220, 20);
             this.radio_52.Name = "radio_52";
+            this.radio_52.Size = new System.Drawing.Size(90, 24);
             this.radio_52.TabIndex = 2;
             this.radio_52.Text = "DB52";
             this.radio_52.CheckedChanged += new System.EventHandler(this.radio_52_CheckedChanged);
             // 
             // radio_ipad
             // 
-            this.radio_ipad.AutoSize = true;
             this.radio_ipad.Location = new System.Drawing.Point(10, 48);
             this.radio_ipad.Name = "radio_ipad";
+            this.radio_ipad.Size = new System.Drawing.Size(95, 24);
             this.radio_ipad.TabIndex = 3;
             this.radio_ipad.Text = "平板";
             this.radio_ipad.CheckedChanged += new System.EventHandler(this.radio_ipad_CheckedChanged);
@@ -756,18 +754,18 @@ namespace Evaluation_system_of_judges
             // 
             // radio_Yes
             // 
-            this.radio_Yes.AutoSize = true;
             this.radio_Yes.Location = new System.Drawing.Point(8, 23);
             this.radio_Yes.Name = "radio_Yes";
+            this.radio_Yes.Size = new System.Drawing.Size(65, 24);
             this.radio_Yes.TabIndex = 0;
             this.radio_Yes.Text = "允许";
             this.radio_Yes.CheckedChanged += new System.EventHandler(this.radio_Yes_CheckedChanged);
             // 
             // radio_No
             // 
-            this.radio_No.AutoSize = true;
             this.radio_No.Location = new System.Drawing.Point(75, 23);
             this.radio_No.Name = "radio_No";
+            this.radio_No.Size = new System.Drawing.Size(70, 24);
             this.radio_No.TabIndex = 1;
             this.radio_No.Text = "不允许";
             this.radio_No.CheckedChanged += new System.EventHandler(this.radio_No_CheckedChanged);

@@ -424,7 +424,6 @@ namespace Evaluation_system_of_judges
             // The toolbar form is made non-top-level so that it can be hosted inside another
             // control.
             MyProjectPublicVar.toolbar.TopLevel = false;
-            MyProjectPublicVar.toolbar.FormBorderStyle = FormBorderStyle.None;
             MyProjectPublicVar.toolbar.Dock = DockStyle.Fill;
             this.panel6.Controls.Add(MyProjectPublicVar.toolbar);
             MyProjectPublicVar.toolbar.Show();

@@ -486,7 +486,8 @@ namespace MyProject
         {
             try
             {
-                 int UseTime = (int)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\angel", "UseTime", 0);
+                 // A missing count reads as null (Mono returns the default for a missing key, so none is given).
+                 int UseTime = (int)Registry.GetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\angel", "UseTime", null);
                 Frm_msg.show("提示！", "您现在使用的是试用版！您已经试用了" + UseTime + "次", 1);
 
             }
