@@ -134,6 +134,19 @@ namespace Evaluation_system_of_judges.Tests
             }
         }
 
+        /// <summary>A field of a form, such as one of the console's controls.</summary>
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
+        }
+
+        /// <summary>Clicks a tool strip button or menu item of a form.</summary>
+        public static void Tool(object form, string field)
+        {
+            Get<ToolStripItem>(form, field).PerformClick();
+            Pump(100);
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
