@@ -76,9 +76,10 @@ namespace Evaluation_system_of_judges
                 // The menu handlers write to the section named by str. That means SetFormat must
                 // run once before they are used, or their writes go to a null section.
                 str = this.Tag.ToString();
-                // When the label is hidden or its section's "是否可见" value is false, nothing below
-                // runs, so its bounds, colours and font stay as they were.
-                if (!this.Visible || !Class_Function.ReadIniBool(str, "是否可见", true.ToString())) { return; }
+                // When its section's "是否可见" value is false, nothing below runs, so its bounds,
+                // colours and font stay as they were. Visible is not asked: it is false for every
+                // label while its form is being built and not yet shown.
+                if (!Class_Function.ReadIniBool(str, "是否可见", true.ToString())) { return; }
 
                 if (this._bool_setimage)
                 {

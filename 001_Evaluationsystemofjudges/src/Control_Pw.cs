@@ -383,7 +383,7 @@ namespace Evaluation_system_of_judges
         {
             // Skipped when the box is empty or the score sheet is not open.
             if (!string.IsNullOrEmpty(tb_score.Text)&& MyPublicVar.Frm_score!=null )
-            MyPublicVar.Frm_score.list[xuhao - 1].Str_Score = double.Parse(tb_score.Text);
+            Str_Score = double.Parse(tb_score.Text);
         }
 
         private void tb_score_TextChanged(object sender, EventArgs e)
@@ -395,8 +395,9 @@ namespace Evaluation_system_of_judges
             if (tb_score.Text.EndsWith(".000")) return;
             // Nothing is pushed while the text is empty or ends in a bare point or in one to three
             // zeros after a point, so partial input such as "9." or "9.50" is not parsed
-            // mid-typing. xuhao is one-based: xuhao 1 writes to list[0].
-            MyPublicVar.Frm_score.list[xuhao-1].Str_Score = double.Parse(tb_score.Text);
+            // mid-typing. The box's own judge takes the score, so deleting an earlier judge does
+            // not shift it onto another.
+            Str_Score = double.Parse(tb_score.Text);
         }
     }
 }

@@ -183,7 +183,7 @@ namespace Evaluation_system_of_judges.Tests
     }
 
     /// <summary>
-    /// Answers the dialogs that open while it lives, as a user would: it notes each message and
+    /// Answers the dialogs that open while it lives, newest first, as a user would: it notes each message and
     /// clicks the button with the next queued caption (确定 / OK by default). File dialogs get the
     /// queued path typed into their name box.
     /// </summary>
@@ -192,6 +192,7 @@ namespace Evaluation_system_of_judges.Tests
         public readonly List<string> Seen = new List<string>();
         private readonly Queue<string> answers = new Queue<string>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 40 };
+        private bool clicking;
 
         public Dialogs(params string[] answers)
         {
@@ -215,7 +216,11 @@ namespace Evaluation_system_of_judges.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            if (clicking)
+            {
+                return;
+            }
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
             {
                 if (!f.Visible || !f.Modal)
                 {
@@ -227,10 +232,10 @@ namespace Evaluation_system_of_judges.Tests
                     Seen.Add(f.Text);
                     answers.Dequeue();
                     AllControls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = answer;
-                    AllControls(f).OfType<Button>().First(b => b == f.AcceptButton).PerformClick();
+                    Later(f, AllControls(f).OfType<Button>().First(b => b == f.AcceptButton));
                     return;
                 }
-                Seen.Add(f.Text + ":" + string.Join(" ", AllControls(f).OfType<Label>().Select(l => l.Text)) + MessageBoxText(f));
+                Seen.Add(f.Text + ":" + string.Join(" ", AllControls(f).Where(l => l is Label || l is TextBox).Select(l => l.Text)) + MessageBoxText(f));
                 Button button = AllControls(f).OfType<Button>().FirstOrDefault(b => b.Text == answer);
                 if (button != null)
                 {
@@ -245,9 +250,22 @@ namespace Evaluation_system_of_judges.Tests
                     f.Close();
                     return;
                 }
-                button.PerformClick();
+                Later(f, button);
                 return;
             }
+        }
+
+        /// <summary>
+        /// Clicks after this tick returns, so that a dialog the click opens is answered too.
+        /// </summary>
+        private void Later(Form f, Button button)
+        {
+            clicking = true;
+            f.BeginInvoke(new Action(() =>
+            {
+                clicking = false;
+                button.PerformClick();
+            }));
         }
 
         private static string MessageBoxText(Form f)

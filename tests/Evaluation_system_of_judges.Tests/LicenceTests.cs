@@ -65,5 +65,40 @@ namespace Evaluation_system_of_judges.Tests
             Assert.EndsWith("通用版", MyModule.SoftName);
             Assert.NotEqual("", StoredCode());
         });
+
+        [Fact]
+        public void TheRegistrationFormShowsTheMachineCodeAndCannotSendWithoutAServer() => App.Run(() =>
+        {
+            Form3 c;
+            using (new Dialogs())
+            {
+                c = App.Console();
+            }
+            using (Dialogs d = new Dialogs("发送注册信息"))
+            {
+                App.Tool(c, "toolbtn_reg");
+                d.Expect(MyModule.machineCode);
+                d.Expect("注册信息发送失败");
+            }
+            Assert.False(PublicRegVar.boolreg);
+        });
+
+        [Fact]
+        public void ScoringFromTheConsoleInATrialCopyOffersRegistrationThenScoresAsATrial() => App.Run(() =>
+        {
+            App.Seed(1, 3);
+            using (Dialogs d = new Dialogs("继续试用"))
+            {
+                Form3 c = App.Console();
+                App.Tool(c, "toolbtn_start");
+                for (int i = 0; i < 3; i++)
+                {
+                    MyPublicVar.Frm_score.list[i].tb_score.Text = (8 + i).ToString();
+                }
+                App.Click(c, "btn_score");
+                d.Expect("试用版成绩会有误差");
+            }
+            Assert.Equal(10.0, App.Db.getnumsql("select 分数 from 成绩"));
+        });
     }
 }
