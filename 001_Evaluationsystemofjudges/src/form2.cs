@@ -115,9 +115,7 @@ namespace Evaluation_system_of_judges
         public void Initialize()
         {
             //{0} d.最后得分
-            // The total is read as text, so the formatted value written back below keeps its
-            // decimals (a number column would turn "90.00" back into 90).
-            string sql = "select * from  (SELECT e.place AS 名次,d.id, d.数据1, d.数据2, d.数据3, d.数据4, d.数据5, d.数据6, d.数据7, d.数据8, {0} CAST(d.最后得分 AS TEXT) AS 最后得分  FROM (select a.id,count(b.id)+1 as place from 最后得分 a left join 最后得分 b on a.最后得分 < b.最后得分 group by a.id) AS e INNER JOIN 最后得分 AS d ON e.id = d.id ) as f order by 名次";
+            string sql = "select * from  (SELECT e.place AS 名次,d.id, d.数据1, d.数据2, d.数据3, d.数据4, d.数据5, d.数据6, d.数据7, d.数据8, {0} d.最后得分  FROM (select a.id,count(b.id)+1 as place from 最后得分 a left join 最后得分 b on a.最后得分 < b.最后得分 group by a.id) AS e INNER JOIN 最后得分 AS d ON e.id = d.id ) as f order by 名次";
             DataTable dt01 = MyMc.getDataTable("select ID,别名 from 环节设置");
             int count = dt01.Rows.Count;
             string strsql = "";

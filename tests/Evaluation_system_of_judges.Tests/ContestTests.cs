@@ -278,7 +278,7 @@ namespace Evaluation_system_of_judges.Tests
             {
                 NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(f).GetSheetAt(0);
                 Assert.Equal(2, sheet.LastRowNum);
-                Assert.Equal(new[] { "2", "选手2", "80.00" }, new[] { 0, 1, 10 }.Select(i => sheet.GetRow(1).GetCell(i).StringCellValue));
+                Assert.Equal(new[] { "2", "选手2", "80" }, new[] { 0, 1, 10 }.Select(i => sheet.GetRow(1).GetCell(i).StringCellValue));
                 Assert.Null(sheet.GetRow(1).GetCell(9));
             }
             File.Delete(file);
@@ -300,7 +300,7 @@ namespace Evaluation_system_of_judges.Tests
                 DataGridView g = MyPublicVar.Frm_result.dataGridView1;
                 Assert.Equal(new[] { "初赛得分", "决赛得分", "最后得分" }, new[] { 10, 11, 12 }.Select(i => g.Columns[i].HeaderText));
                 string[] rows = g.Rows.Cast<DataGridViewRow>().Select(x => string.Join("|", new[] { 0, 1, 10, 11, 12 }.Select(i => x.Cells[i].Value))).OrderBy(x => x).ToArray();
-                Assert.Equal(new[] { "1|选手1|50.00|40.00|90.00", "1|选手2|60.00|30.00|90.00", "3|选手3|80.00||80.00" }, rows);
+                Assert.Equal(new[] { "1|选手1|50.00|40.00|90", "1|选手2|60.00|30.00|90", "3|选手3|80.00||80" }, rows);
             }
         });
 

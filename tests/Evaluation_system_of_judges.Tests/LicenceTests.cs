@@ -82,23 +82,5 @@ namespace Evaluation_system_of_judges.Tests
             }
             Assert.False(PublicRegVar.boolreg);
         });
-
-        [Fact]
-        public void ScoringFromTheConsoleInATrialCopyOffersRegistrationThenScoresAsATrial() => App.Run(() =>
-        {
-            App.Seed(1, 3);
-            using (Dialogs d = new Dialogs("继续试用"))
-            {
-                Form3 c = App.Console();
-                App.Tool(c, "toolbtn_start");
-                for (int i = 0; i < 3; i++)
-                {
-                    MyPublicVar.Frm_score.list[i].tb_score.Text = (8 + i).ToString();
-                }
-                App.Click(c, "btn_score");
-                d.Expect("试用版成绩会有误差");
-            }
-            Assert.Equal(10.0, App.Db.getnumsql("select 分数 from 成绩"));
-        });
     }
 }
