@@ -1447,34 +1447,7 @@ namespace Evaluation_system_of_judges
 
         private void tb_score_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace, '.' and '-' pass. '-' is allowed only as the first
-            // character.
-            if (e.KeyChar < '0' || e.KeyChar > '9')
-            {
-                if (e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != '-')
-                    e.Handled = true;
-            }
-            if (e.KeyChar == '-' && tb_score.Text.Length > 0)
-            {
-                e.Handled = true;
-            }
-            //小数点的处理。
-            if (e.KeyChar == '.')                               //小数点
-            {
-                // A '.' is refused first, and refused when the text parses now but would not with
-                // it, for example "1.5" followed by '.'.
-                if (tb_score.Text.Length <= 0)
-                    e.Handled = true;   //小数点不能在第一位
-                else
-                {
-                    float f;
-                    bool result = false;
-                    result = float.TryParse(tb_score.Text, out f);
-                    float res;
-                    if (!float.TryParse(tb_score.Text + e.KeyChar.ToString(), out res))
-                        e.Handled = result;
-                }
-            }
+            Class_Function.Bool_Dec(tb_score, e);
         }
 
         private void gmButton1_Click(object sender, EventArgs e)

@@ -87,19 +87,16 @@ namespace Evaluation_system_of_judges
             int row = GridView_PingWeiInfo.CurrentCell == null ? 0 : GridView_PingWeiInfo.CurrentCell.RowIndex;
             DataTable table = MyMc.getDataTable("select * from 评委信息 order by id");
             List<object> scores = null;
-            if (MyPublicVar.Frm_score != null)
+            // dt holds the contestants in 序号 order, the order of the score screen's xuhao.
+            if (MyPublicVar.Frm_score != null && MyPublicVar.Frm_score.xuhao < dt.Rows.Count)
             {
-                DataTable players = MyMc.getDataTable("select * from 选手信息 order by 序号");
-                if (MyPublicVar.Frm_score.xuhao < players.Rows.Count)
+                object player = dt.Rows[MyPublicVar.Frm_score.xuhao]["id"];
+                List<SqlStrParameter> l_sql = new List<SqlStrParameter>();
+                foreach (DataRow dr in table.Rows)
                 {
-                    object player = players.Rows[MyPublicVar.Frm_score.xuhao]["id"];
-                    List<SqlStrParameter> l_sql = new List<SqlStrParameter>();
-                    foreach (DataRow dr in table.Rows)
-                    {
-                        l_sql.Add(new SqlStrParameter("select 分数 from 分数 where 选手=? and 评委=? and 环节=?", player, dr["id"], MyProjectPublicVar.id_huanjie));
-                    }
-                    scores = MyMc.getobjectsqlcom(l_sql);
+                    l_sql.Add(new SqlStrParameter("select 分数 from 分数 where 选手=? and 评委=? and 环节=?", player, dr["id"], MyProjectPublicVar.id_huanjie));
                 }
+                scores = MyMc.getobjectsqlcom(l_sql);
             }
             // The rows go before the table is swapped, since clearing them moves the selection,
             // whose handler reads the old table.
