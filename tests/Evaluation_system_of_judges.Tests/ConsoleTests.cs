@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,26 +17,10 @@ namespace Evaluation_system_of_judges.Tests
             App.Get<Control>(c, box).Text = text;
         }
 
-        private static void Tab(Form3 c, string page)
-        {
-            App.Get<TabControl>(c, "tab_xingxi").SelectedTab = App.Get<TabPage>(c, page);
-            App.Pump(50);
-        }
-
         private static void Select(DataGridView grid, int row, int column)
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             App.Pump(50);
-        }
-
-        private static string Picture()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "photo.png");
-            using (Bitmap b = new Bitmap(8, 6))
-            {
-                b.Save(path, ImageFormat.Png);
-            }
-            return path;
         }
 
         private static string Sheet(string column, params string[] names)
@@ -61,7 +43,7 @@ namespace Evaluation_system_of_judges.Tests
         [Fact]
         public void ContestantsAreAddedEditedDeletedAndTheirColumnsKeptAfterARestart() => App.Run(() =>
         {
-            using (Dialogs d = new Dialogs(Picture()))
+            using (Dialogs d = new Dialogs(App.Picture()))
             {
                 Form3 c = App.Console();
                 DataGridView grid = c.GridView_UserInfo;
@@ -77,8 +59,7 @@ namespace Evaluation_system_of_judges.Tests
                 App.Click(c, "bt_cancel");
                 Assert.Equal(3, App.Count("select count(*) from 选手信息"));
                 Select(grid, 0, 0);
-                App.Get<PictureBox>(c, "pic_Zp").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(App.Get<PictureBox>(c, "pic_Zp"), new object[] { EventArgs.Empty });
-                App.Pump(200);
+                App.Raise(App.Get<PictureBox>(c, "pic_Zp"), "Click", EventArgs.Empty);
                 Assert.Equal(1, App.Count("select count(*) from 选手信息 where 照片 is not null and 数据1='张三'"));
                 Select(grid, 1, 0);
                 App.Click(c, "bt_update");
@@ -112,7 +93,7 @@ namespace Evaluation_system_of_judges.Tests
             using (Dialogs d = new Dialogs(Sheet("姓名", "错"), Sheet("评委姓名", "赵一", "钱二")))
             {
                 Form3 c = App.Console();
-                Tab(c, "tab_pingwei");
+                App.Tab(c, "tab_pingwei");
                 DataGridView grid = App.Get<DataGridView>(c, "GridView_PingWeiInfo");
                 foreach (string name in new[] { "甲", "乙" })
                 {
@@ -143,7 +124,7 @@ namespace Evaluation_system_of_judges.Tests
             using (new Dialogs())
             {
                 Form3 c = App.Console();
-                Tab(c, "tab_huanjie");
+                App.Tab(c, "tab_huanjie");
                 DataGridView grid = App.Get<DataGridView>(c, "dataGridView1");
                 foreach (string name in new[] { "初赛", "决赛" })
                 {

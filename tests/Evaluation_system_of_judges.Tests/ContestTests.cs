@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -66,7 +65,7 @@ namespace Evaluation_system_of_judges.Tests
                 App.Get<RadioButton>(c, "check_" + (rule + 1)).Checked = true;
                 App.Get<NumericUpDown>(c, "numric1").Value = decimals;
                 App.Tool(c, "toolbtn_start");
-                Raise(MyPublicVar.Frm_choose.list[0], "Click", EventArgs.Empty);
+                App.Raise(MyPublicVar.Frm_choose.list[0], "Click", EventArgs.Empty);
                 Form1 s = MyPublicVar.Frm_score;
                 string[] v = scores.Split(',');
                 for (int i = 0; i < v.Length; i++)
@@ -89,13 +88,12 @@ namespace Evaluation_system_of_judges.Tests
             using (Dialogs d = new Dialogs("继续试用"))
             {
                 Form3 c = Start();
-                TabControl tabs = App.Get<TabControl>(c, "tab_xingxi");
-                tabs.SelectedTab = App.Get<TabPage>(c, "tab_pingwei");
+                App.Tab(c, "tab_pingwei");
                 TextBox t = App.Get<TextBox>(c, "txt_score");
                 foreach (string v in new[] { "8", "9.5", "7" })
                 {
                     t.Text = v;
-                    Raise(t, "KeyPress", new KeyPressEventArgs('\r'));
+                    App.Raise(t, "KeyPress", new KeyPressEventArgs('\r'));
                 }
                 Form1 s = MyPublicVar.Frm_score;
                 Assert.Equal(new[] { "8", "9.5", "7" }, s.list.Select(p => p.tb_score.Text));
@@ -147,12 +145,12 @@ namespace Evaluation_system_of_judges.Tests
                 Form1 s = MyPublicVar.Frm_score;
                 Assert.True(f.Visible);
                 Assert.Equal(new[] { "初赛", "决赛" }, f.list.Select(b => b.Str_name));
-                Raise(f.list[1].Lb_Name, "Click", EventArgs.Empty);
+                App.Raise(f.list[1].Lb_Name, "Click", EventArgs.Empty);
                 Assert.Equal(new[] { "7", "8", "9" }, s.list.Select(p => p.tb_score.Text));
                 Assert.Equal("9.00", App.Get<Control_BQ>(s, "Lb_score").Str_name);
                 Assert.Equal("决赛", s.control_flag.Str_name);
                 Assert.True(s.control_flag.Visible);
-                Raise(f.list[0], "Click", EventArgs.Empty);
+                App.Raise(f.list[0], "Click", EventArgs.Empty);
                 Assert.Equal(new[] { "", "", "" }, s.list.Select(p => p.tb_score.Text));
                 Assert.Equal("初赛", s.control_flag.Str_name);
             }
@@ -171,7 +169,7 @@ namespace Evaluation_system_of_judges.Tests
                 {
                     foreach (char k in keys)
                     {
-                        Raise(f, "KeyPress", new KeyPressEventArgs(k));
+                        App.Raise(f, "KeyPress", new KeyPressEventArgs(k));
                     }
                 };
                 type("2");
@@ -264,7 +262,7 @@ namespace Evaluation_system_of_judges.Tests
             {
                 Start();
                 Form2 r = MyPublicVar.Frm_result;
-                Raise(r, "Activated", EventArgs.Empty);
+                App.Raise(r, "Activated", EventArgs.Empty);
                 DataGridView g = r.dataGridView1;
                 Assert.Equal(new[] { "选手1", "选手2", "选手3" }, g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value));
                 App.Menu(r.contextMenuStrip1, "导出数据到EXCEL");
@@ -296,7 +294,7 @@ namespace Evaluation_system_of_judges.Tests
             using (new Dialogs())
             {
                 Start();
-                Raise(MyPublicVar.Frm_result, "Activated", EventArgs.Empty);
+                App.Raise(MyPublicVar.Frm_result, "Activated", EventArgs.Empty);
                 DataGridView g = MyPublicVar.Frm_result.dataGridView1;
                 Assert.Equal(new[] { "初赛得分", "决赛得分", "最后得分" }, new[] { 10, 11, 12 }.Select(i => g.Columns[i].HeaderText));
                 string[] rows = g.Rows.Cast<DataGridViewRow>().Select(x => string.Join("|", new[] { 0, 1, 10, 11, 12 }.Select(i => x.Cells[i].Value))).OrderBy(x => x).ToArray();
@@ -317,7 +315,7 @@ namespace Evaluation_system_of_judges.Tests
                 TextBox name = App.Get<TextBox>(added, "tb_name");
                 Assert.True(name.Visible);
                 name.Text = "新评委";
-                Raise(name, "KeyDown", new KeyEventArgs(Keys.Return));
+                App.Raise(name, "KeyDown", new KeyEventArgs(Keys.Return));
                 Assert.False(name.Visible);
                 Assert.Equal("新评委", added.Str_name);
                 Control_Pw first = s.list[0];
@@ -348,11 +346,7 @@ namespace Evaluation_system_of_judges.Tests
             Rounds(1.0, 1.0);
             DataClass.Class_Function.WriteIni("评委", "left1", "100");
             DataClass.Class_Function.WriteIni("评委", "top1", "100");
-            string png = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
-            using (Bitmap b = new Bitmap(4, 4))
-            {
-                b.Save(png, ImageFormat.Png);
-            }
+            string png = App.Picture();
             Point grid;
             Color back;
             using (new Dialogs(png, png))
@@ -362,13 +356,13 @@ namespace Evaluation_system_of_judges.Tests
                 MyProjectPublicVar.toolbar.txt_geshu.Text = "1";
                 Assert.Equal(new[] { 100, 129, 158 }, s.list.Select(p => p.Top));
                 Assert.Equal(127, MyPublicVar.Frm_choose.list[1].Top);
-                Raise(s, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
-                Raise(s, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 600, 600, 0));
+                App.Raise(s, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
+                App.Raise(s, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 600, 600, 0));
                 Assert.True(s.list.All(p => p.Bool_Edit));
                 App.Menu(App.Get<ContextMenuStrip>(s, "contextMenuStrip2"), "水平对齐");
                 Control_Pw third = s.list[2];
-                Raise(third, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Raise(third, "MouseMove", new MouseEventArgs(MouseButtons.Left, 1, 25, 45, 0));
+                App.Raise(third, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                App.Raise(third, "MouseMove", new MouseEventArgs(MouseButtons.Left, 1, 25, 45, 0));
                 Control_BQ score = App.Get<Control_BQ>(s, "Lb_score");
                 App.Menu(score.ContextMenuStrip, "垂直居下水平居右");
                 Control_BQ clock = App.Get<Control_BQ>(s, "control_time");
@@ -379,8 +373,8 @@ namespace Evaluation_system_of_judges.Tests
                 Form2 r = MyPublicVar.Frm_result;
                 App.Menu(r.contextMenuStrip1, "编辑表格");
                 grid = r.dataGridView1.Location + new Size(30, 20);
-                Raise(r.dataGridView1, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
-                Raise(r.dataGridView1, "MouseMove", new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0));
+                App.Raise(r.dataGridView1, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                App.Raise(r.dataGridView1, "MouseMove", new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0));
                 Restart();
             }
             File.Delete(png);
@@ -425,12 +419,6 @@ namespace Evaluation_system_of_judges.Tests
         private static void Key(Form f, Keys k)
         {
             f.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { new Message(), k });
-            App.Pump(20);
-        }
-
-        private static void Raise(Control c, string name, EventArgs e)
-        {
-            c.GetType().GetMethod("On" + name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
             App.Pump(20);
         }
     }

@@ -147,6 +147,31 @@ namespace Evaluation_system_of_judges.Tests
             Pump(100);
         }
 
+        /// <summary>Raises a control's event as the window system would, e.g. "Click".</summary>
+        public static void Raise(Control c, string name, EventArgs e)
+        {
+            c.GetType().GetMethod("On" + name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Pump(20);
+        }
+
+        /// <summary>Brings one of the console's tabs to the front.</summary>
+        public static void Tab(Form3 console, string page)
+        {
+            Get<TabControl>(console, "tab_xingxi").SelectedTab = Get<TabPage>(console, page);
+            Pump(50);
+        }
+
+        /// <summary>A new 4×4 PNG file, for the file dialogs that ask for a picture.</summary>
+        public static string Picture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(4, 4))
+            {
+                b.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            return path;
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];
