@@ -280,6 +280,7 @@ namespace Evaluation_system_of_judges
             // Restores the clock to its configured start. Style "1" counts down and shows the
             // start value, for example 3 and 5 as "03:05"; the other style counts up from "00:00".
             timer1.Enabled = false;
+            timer3.Enabled = false;
             btn_start.Text = "开始计时";
             btn_pause.Text = "暂   停";
             control_time.Visible = MyProjectPublicVar.bool_time;
@@ -1331,23 +1332,23 @@ namespace Evaluation_system_of_judges
         }
 
         /// <summary>
-        /// Count-up toward the configured feng:miao, checked before the seconds roll over. Example:
-        /// a target of 02:30 stops on the tick that shows 02:30.
+        /// Count-up toward the configured feng:miao, checked after the seconds roll over. Example:
+        /// a target of 02:30 stops on the tick that shows 02:30, and one of 01:00 on 01:00.
         /// </summary>
         private void timer3_Tick(object sender, EventArgs e)
         {
             miao1++;
+            if (miao1 == 60)
+            {
+                miao1 = 0;
+                feng1++;
+            }
             if (feng1 == feng && miao == miao1)
             {
                 timer3.Enabled = false;
                 new System.Media.SoundPlayer(Resources.dao).Play();
                 control_time.Str_name = feng1.ToString().PadLeft(2, '0') + ":" + miao1.ToString().PadLeft(2, '0');
                 return;
-            }
-            if (miao1 == 60)
-            {
-                miao1 = 0;
-                feng1++;
             }
             control_time.Str_name = feng1.ToString().PadLeft(2, '0') + ":" + miao1.ToString().PadLeft(2, '0');
         }
@@ -1447,7 +1448,34 @@ namespace Evaluation_system_of_judges
 
         private void tb_score_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Class_Function.Bool_Dec(tb_score, e);
+            // Only digits, backspace, '.' and '-' pass. '-' is allowed only as the first
+            // character.
+            if (e.KeyChar < '0' || e.KeyChar > '9')
+            {
+                if (e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != '-')
+                    e.Handled = true;
+            }
+            if (e.KeyChar == '-' && tb_score.Text.Length > 0)
+            {
+                e.Handled = true;
+            }
+            //小数点的处理。
+            if (e.KeyChar == '.')                               //小数点
+            {
+                // A '.' is refused first, and refused when the text parses now but would not with
+                // it, for example "1.5" followed by '.'.
+                if (tb_score.Text.Length <= 0)
+                    e.Handled = true;   //小数点不能在第一位
+                else
+                {
+                    float f;
+                    bool result = false;
+                    result = float.TryParse(tb_score.Text, out f);
+                    float res;
+                    if (!float.TryParse(tb_score.Text + e.KeyChar.ToString(), out res))
+                        e.Handled = result;
+                }
+            }
         }
 
         private void gmButton1_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 using DataClass;
+using MyProject;
 using System;
 using System.Windows.Forms;
 
@@ -14,6 +15,7 @@ namespace Evaluation_system_of_judges
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.Manual;
             BackgroundImageLayout = ImageLayout.Stretch;
+            this.Size=MyProjectPublicVar.size;
             ContextMenuStrip = new ContextMenuStrip();
             ContextMenuStrip.Items.Add("更换背景图片", Properties.Resources._2背景, 更换背景图片ToolStripMenuItem_Click);
             ContextMenuStrip.Items.Add("重置背景图片", Properties.Resources._2重置, 重置背景图片ToolStripMenuItem_Click);

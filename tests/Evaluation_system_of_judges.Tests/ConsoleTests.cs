@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -186,6 +187,8 @@ namespace Evaluation_system_of_judges.Tests
                 Assert.True(App.Get<Panel>(c, "pal_52").Visible);
                 Assert.True(App.Get<RadioButton>(c, "radio_Yes").Checked);
                 Assert.Equal("1280×720", App.Get<ToolStripComboBox>(c, "toolcmb_size").Text);
+                App.Tool(c, "toolbtn_welcom");
+                Assert.Equal(new Size(1280, 720), MyPublicVar.Frm_home.Size);
                 Assert.Equal("127.0.0.1", Class_Function.ReadIniStr("系统设置", "ip地址", ""));
             }
         });

@@ -226,6 +226,25 @@ namespace Evaluation_system_of_judges.Tests
                 Timer up = App.Get<Timer>(s, "timer3");
                 App.WaitUntil(() => !up.Enabled);
                 Assert.Equal("00:02", clock.Str_name);
+                // A count-up left running stops when the next contestant comes up.
+                App.Get<NumericUpDown>(c, "num_time1").Value = 1;
+                App.Get<NumericUpDown>(c, "num_time2").Value = 0;
+                App.Click(c, "btn_kaishi");
+                Assert.True(up.Enabled);
+                App.Click(c, "btn_up");
+                Assert.False(up.Enabled);
+                Assert.Equal("00:00", clock.Str_name);
+                // A whole-minute target stops on the tick that shows it.
+                App.Click(c, "btn_kaishi");
+                MethodInfo tick = typeof(Form1).GetMethod("timer3_Tick", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 1; i < 60; i++)
+                {
+                    tick.Invoke(s, new object[] { up, EventArgs.Empty });
+                }
+                Assert.True(up.Enabled);
+                tick.Invoke(s, new object[] { up, EventArgs.Empty });
+                Assert.False(up.Enabled);
+                Assert.Equal("01:00", clock.Str_name);
             }
         });
 
