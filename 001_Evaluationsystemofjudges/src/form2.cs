@@ -198,6 +198,8 @@ namespace Evaluation_system_of_judges
             }
 
             dataGridView1.Columns[dataGridView1.Columns.Count - 1].FillWeight = 10;
+            // Mono divides a Fill grid anew only on layout, not when a weight changes.
+            dataGridView1.PerformLayout();
 
 
         }
@@ -322,7 +324,7 @@ namespace Evaluation_system_of_judges
                         book.Save(save.FileName);
                         // Opens the file with whatever program is associated with its extension.
                         if (File.Exists(save.FileName))
-                            System.Diagnostics.Process.Start(save.FileName);
+                            Class_Function.Open(save.FileName);
                     }
                 }
                 catch (Exception ex)

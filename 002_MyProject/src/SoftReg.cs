@@ -502,12 +502,12 @@ namespace MyProject
                 if (UseTime < 11)
                 {
                     Registry.SetValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\angel", "UseTime", UseTime + 1);
-                    Process.Start(url_taobao);
+                    Class_Function.Open(url_taobao);
                 }
                 else
                 {
                     Frm_msg.show("提示", "试用已超过10次，请注册！", 1);
-                    Process.Start(url_taobao);
+                    Class_Function.Open(url_taobao);
                     Form4 from = new Form4();
                     from.ShowDialog();
                 }

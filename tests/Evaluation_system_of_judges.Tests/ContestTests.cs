@@ -255,11 +255,18 @@ namespace Evaluation_system_of_judges.Tests
             Rounds(1.0, 1.0);
             using (Dialogs d = new Dialogs("取消"))
             {
-                Form3 c = Start();
+                Form3 c = App.Console();
+                App.Get<CheckBox>(c, "check_time").Checked = true;
+                App.Tool(c, "toolbtn_start");
                 Form1 s = MyPublicVar.Frm_score;
                 Form2 r = MyPublicVar.Frm_result;
                 Frm_Home h = MyPublicVar.Frm_home;
-                App.Click(MyPublicVar.Frm_choose, "btn_exit");
+                // On one screen the score screen shows its button bar; 退出比赛 must be clickable there.
+                s.pl_btn.Visible = true;
+                App.Pump(50);
+                Button exit = Enumerable.Range(0, s.pl_btn.Width).Select(x => s.pl_btn.GetChildAtPoint(new Point(x, s.pl_btn.Height / 2))).OfType<Button>().First(b => b.Text == "退出比赛");
+                exit.PerformClick();
+                App.Pump(50);
                 Assert.True(s.IsDisposed && r.IsDisposed && h.IsDisposed);
                 Assert.Null(MyPublicVar.Frm_choose);
                 Assert.Null(c.list_form);
@@ -277,7 +284,7 @@ namespace Evaluation_system_of_judges.Tests
             App.Seed(3, 3);
             App.Db.getsqlcom("insert into 成绩 (分数,选手,环节) values (90,1,1),(80,2,1),(70,3,1)");
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
-            using (new Dialogs(file))
+            using (Dialogs d = new Dialogs(file))
             {
                 Start();
                 Form2 r = MyPublicVar.Frm_result;
@@ -285,6 +292,7 @@ namespace Evaluation_system_of_judges.Tests
                 DataGridView g = r.dataGridView1;
                 Assert.Equal(new[] { "选手1", "选手2", "选手3" }, g.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value));
                 App.Menu(r.contextMenuStrip1, "导出数据到EXCEL");
+                Assert.Equal("请选择要保存的目录", d.Seen.Last());
                 ContextMenuStrip grid = App.Get<ContextMenuStrip>(r, "contextMenuStrip2");
                 App.Menu(grid, "设置表格头背景颜色");
                 App.Menu(grid, "设置表格背景颜色");
@@ -316,6 +324,7 @@ namespace Evaluation_system_of_judges.Tests
                 App.Raise(MyPublicVar.Frm_result, "Activated", EventArgs.Empty);
                 DataGridView g = MyPublicVar.Frm_result.dataGridView1;
                 Assert.Equal(new[] { "初赛得分", "决赛得分", "最后得分" }, new[] { 10, 11, 12 }.Select(i => g.Columns[i].HeaderText));
+                Assert.Equal(g.Columns[2].Width, g.Columns[10].Width);
                 string[] rows = g.Rows.Cast<DataGridViewRow>().Select(x => string.Join("|", new[] { 0, 1, 10, 11, 12 }.Select(i => x.Cells[i].Value))).OrderBy(x => x).ToArray();
                 Assert.Equal(new[] { "1|选手1|50.00|40.00|90", "1|选手2|60.00|30.00|90", "3|选手3|80.00||80" }, rows);
             }

@@ -42,6 +42,7 @@ namespace Evaluation_system_of_judges.Tests
             {
                 App.Console();
                 d.Expect("试用已超过10次，请注册！");
+                d.Expect("软件注册:");
                 Assert.False(PublicRegVar.boolreg);
             }
         });

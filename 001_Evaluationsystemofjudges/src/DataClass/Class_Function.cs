@@ -1,3 +1,5 @@
+using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using MyProject;
@@ -177,6 +179,18 @@ namespace DataClass
                         e.Handled = result;
                 }
             }
+        }
+
+        /// <summary>
+        /// Opens an address or a file with the program the desktop has for it. Mono's shell
+        /// execute does not hand either to xdg-open, so on Linux this does.
+        /// </summary>
+        public static void Open(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + target + "\"") { UseShellExecute = false });
+            else
+                Process.Start(target);
         }
     }
 }
