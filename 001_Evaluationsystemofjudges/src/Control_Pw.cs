@@ -39,7 +39,7 @@ namespace Evaluation_system_of_judges
             UpdateStyles();
             InitializeComponent();
             Str_name = "1号评委";
-            Bool_Pic_Pw = true;
+            _Bool_Pic_Pw = true;
             SetFormat();
         }
         /// <summary>
@@ -80,8 +80,12 @@ namespace Evaluation_system_of_judges
         private void Control_Pw_Load(object sender, EventArgs e)
         {
             // ParentForm is not known in the constructor, so the mover is built here. Bool_Edit
-            // builds one itself if it runs first.
-            move = new Class_Move(ParentForm);
+            // builds one itself if it runs first, and that one is kept so its handlers can be
+            // removed.
+            if (move == null)
+            {
+                move = new Class_Move(ParentForm);
+            }
         }
         #endregion
         #region 设置格式
@@ -177,8 +181,8 @@ namespace Evaluation_system_of_judges
             {
                 _Bool_Pic_Pw = value;
                 pic_Zp.Visible = _Bool_Pic_Pw;
-                // Every assignment also saves the value to the settings file, including the
-                // default constructor's true and the value SetFormat has just read.
+                // Every assignment also saves the value to the settings file, including the value
+                // SetFormat has just read.
                 Class_Function.WriteIni("评委", "是否可见", value.ToString());
             }
         }

@@ -216,9 +216,10 @@ namespace Evaluation_system_of_judges
         {
             // Grid layout: n judges per row, with column (i-1)%n and row (i-1)/n. The step is size
             // minus 3 plus the spacing. Example: n 4, width 135, spacing 10 puts judge 6 at column
-            // 1, x1 + 142. Any field that fails to parse leaves the layout unchanged.
+            // 1, x1 + 142. Any field that fails to parse, or a count below 1, leaves the layout
+            // unchanged.
             int n = 1;
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out n)) return;
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out n) || n < 1) return;
             int m1 = 0;
             if (!int.TryParse(MyProjectPublicVar.toolbar.txt_hangjianju.Text.ToString(), out m1)) return;
             int m2 = 0;
@@ -1183,13 +1184,14 @@ namespace Evaluation_system_of_judges
         {
             if (UploadStyle == 3)
             {
-                // Tells keypads the contest is over and drops the client, so a later start builds
-                // a fresh one.
+                // Tells keypads the contest is over, disconnects once that is sent and drops the
+                // client, so a later start builds a fresh one.
                 if (mqttClient != null && mqttClient.IsConnected)
                 {
                     string str = PublicRegVar.boolreg ? PublicRegVar.orderid : "0";
                     MqttApplicationMessage message = new MqttApplicationMessage("scoring" + str, Encoding.UTF8.GetBytes("over"), MqttQualityOfServiceLevel.ExactlyOnce, false);
-                    mqttClient?.PublishAsync(message);
+                    MqttClient client = mqttClient;
+                    mqttClient?.PublishAsync(message).ContinueWith(t => client.DisconnectAsync());
                     mqttClient = null;
                 }
                 // Removes this order's judge accounts on the same host in the background;
@@ -1263,7 +1265,7 @@ namespace Evaluation_system_of_judges
             }
             else
             {
-                btn_start.Text = "开始计时";
+                btn_start.Text = "重新计时";
                 feng = MyProjectPublicVar.feng;
                 miao = MyProjectPublicVar.miao;
                 feng1 = 0;

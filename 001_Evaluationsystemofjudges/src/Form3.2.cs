@@ -62,7 +62,7 @@ namespace Evaluation_system_of_judges
 
         private void btn_OK_Click(object sender, EventArgs e)
         {
-            int index = GridView_PingWeiInfo.CurrentCell.RowIndex;
+            int index = GridView_PingWeiInfo.CurrentCell == null ? -1 : GridView_PingWeiInfo.CurrentCell.RowIndex;
             if (!string.IsNullOrEmpty(txt_score.Text) && index > -1)
             {
                 if (MyProject.MyProjectPublicVar.bool_start && MyPublicVar.Frm_score != null)
@@ -298,6 +298,7 @@ namespace Evaluation_system_of_judges
                 {
                     Frm_msg.show("提示", "网络连接失败", 1);
                 }
+                ping.Dispose();
             }
             catch (Exception)
             {

@@ -502,10 +502,12 @@ namespace Evaluation_system_of_judges
                 // own button panel so it can be worked directly.
                 if (str_flag == "Form2")
                 {
+                    form.Click -= new EventHandler(this.Frm_Result_Click);
                     form.Click += new EventHandler(this.Frm_Result_Click);
                 }
                 if (str_flag == "Frm_Home")
                 {
+                    form.Click -= new EventHandler(this.Frm_Home_Click);
                     form.Click += new EventHandler(this.Frm_Home_Click);
                 }
                 if (str_flag == "Form1")

@@ -273,7 +273,7 @@ namespace Evaluation_system_of_judges
         {
             int geshu = 1, hangjianju = 0, liejianju = 0;
 
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out geshu))
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out geshu) || geshu < 1)
             {
                 return;
             }

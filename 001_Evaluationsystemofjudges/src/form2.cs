@@ -131,8 +131,8 @@ namespace Evaluation_system_of_judges
             dt = MyMc.getDataTable(string.Format(sql, strsql));
             for (int i = 0; i < dt.Rows.Count; i++)
             { dt.Rows[i]["最后得分"] = string.Format(Class_Function.str_format, Double.Parse(dt.Rows[i]["最后得分"].ToString())); }
-            // Column 0 reads the same 是否可见0 and shuju0 keys that the loop below applies to column
-            // 1, so the two columns share their visibility and header text.
+            // Column 0 reads the 是否可见0 and shuju0 keys of the console's first column; the loop
+            // below gives 数据1 to 数据8 (columns 1 to 8) keys 1 to 8, as the console writes them.
             dataGridView1.Columns[0].Visible = Class_Function.ReadIniBool("数据", "是否可见0", "True");
             dataGridView1.Columns[0].HeaderText = Class_Function.ReadIniStr("数据", "shuju0", "数据列");
             dataGridView1.DataSource = dt;
@@ -149,11 +149,11 @@ namespace Evaluation_system_of_judges
 
             for (int i = 0; i < 9; i++)
             {
-                dataGridView1.Columns[i + 1].Visible = Class_Function.ReadIniBool("数据", "是否可见" + i, "True");
-                dataGridView1.Columns[i + 1].HeaderText = Class_Function.ReadIniStr("数据", "shuju" + i, "数据列");
+                dataGridView1.Columns[i].Visible = Class_Function.ReadIniBool("数据", "是否可见" + i, "True");
+                dataGridView1.Columns[i].HeaderText = Class_Function.ReadIniStr("数据", "shuju" + i, "数据列");
                 // With Fill sizing, columns split the width in proportion to these weights, so all
                 // 10s means equal widths.
-                dataGridView1.Columns[i + 1].FillWeight = Class_Function.ReadIniInt("数据", "width" + i, "10");
+                dataGridView1.Columns[i].FillWeight = Class_Function.ReadIniInt("数据", "width" + i, "10");
             }
             // This is set after the visibility loop, so no ini entry can make the id column
             // visible.
@@ -355,7 +355,11 @@ namespace Evaluation_system_of_judges
             {
                 move = new Class_Move(this);
             }
-            // Each click adds another set of handlers. 设置行高 removes only one set per click.
+            // Any set already attached is removed first, so repeated clicks keep one set and
+            // 设置行高 removes it.
+            dataGridView1.MouseDown -= new MouseEventHandler(move.MyMouseDown);
+            dataGridView1.MouseLeave -= new EventHandler(move.MyMouseLeave);
+            dataGridView1.MouseMove -= new MouseEventHandler(move.MyMouseMove);
             dataGridView1.MouseDown += new MouseEventHandler(move.MyMouseDown);
 
             dataGridView1.MouseLeave += new EventHandler(move.MyMouseLeave);

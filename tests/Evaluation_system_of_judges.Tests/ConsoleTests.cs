@@ -85,6 +85,12 @@ namespace Evaluation_system_of_judges.Tests
                 Assert.Equal("学校:", App.Get<Label>(c, "lb_2").Text);
                 Assert.False(grid.Columns[4].Visible);
                 Assert.False(App.Get<TextBox>(c, "txt_data3").Visible);
+                // The ranking names and hides the same columns.
+                App.Tool(c, "toolbtn_result");
+                App.Raise(MyPublicVar.Frm_result, "Activated", EventArgs.Empty);
+                DataGridView ranking = MyPublicVar.Frm_result.dataGridView1;
+                Assert.Equal("学校", ranking.Columns[2].HeaderText);
+                Assert.False(ranking.Columns[3].Visible);
             }
         });
 

@@ -95,6 +95,10 @@ namespace Evaluation_system_of_judges.Tests
                     t.Text = v;
                     App.Raise(t, "KeyPress", new KeyPressEventArgs('\r'));
                 }
+                // With no judge selected Enter changes nothing.
+                App.Get<DataGridView>(c, "GridView_PingWeiInfo").CurrentCell = null;
+                t.Text = "6";
+                App.Raise(t, "KeyPress", new KeyPressEventArgs('\r'));
                 Form1 s = MyPublicVar.Frm_score;
                 Assert.Equal(new[] { "8", "9.5", "7" }, s.list.Select(p => p.tb_score.Text));
                 App.Click(c, "btn_score");
@@ -218,6 +222,11 @@ namespace Evaluation_system_of_judges.Tests
                 App.Click(c, "btn_kaishi");
                 Assert.True(down.Enabled);
                 Assert.Equal(2, s.miao);
+                // Every later press restarts too.
+                App.WaitUntil(() => s.miao == 1);
+                App.Click(c, "btn_kaishi");
+                Assert.Equal(2, s.miao);
+                Assert.Equal("重新计时", App.Find<Button>(c, "btn_kaishi").Text);
                 App.Get<CheckBox>(c, "check_time1").Checked = true;
                 App.Click(c, "btn_next");
                 Assert.False(down.Enabled);
@@ -384,6 +393,19 @@ namespace Evaluation_system_of_judges.Tests
                 MyProjectPublicVar.toolbar.txt_geshu.Text = "1";
                 Assert.Equal(new[] { 100, 129, 158 }, s.list.Select(p => p.Top));
                 Assert.Equal(127, MyPublicVar.Frm_choose.list[1].Top);
+                // A count of 0 per row leaves both layouts as they are.
+                MyProjectPublicVar.toolbar.txt_geshu.Text = "0";
+                Assert.Equal(new[] { 100, 129, 158 }, s.list.Select(p => p.Top));
+                Assert.Equal(127, MyPublicVar.Frm_choose.list[1].Top);
+                // A judge made movable before it loads is fixed again when editing ends.
+                Control_Pw early = new Control_Pw { Bool_Edit = true };
+                s.Controls.Add(early);
+                early.Bool_Edit = false;
+                Point at = early.Location;
+                App.Raise(early, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                App.Raise(early, "MouseMove", new MouseEventArgs(MouseButtons.Left, 1, 25, 45, 0));
+                Assert.Equal(at, early.Location);
+                s.Controls.Remove(early);
                 App.Raise(s, "MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0));
                 App.Raise(s, "MouseUp", new MouseEventArgs(MouseButtons.Left, 1, 600, 600, 0));
                 Assert.True(s.list.All(p => p.Bool_Edit));

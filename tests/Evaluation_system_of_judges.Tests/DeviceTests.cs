@@ -155,8 +155,10 @@ namespace Evaluation_system_of_judges.Tests
                 App.Click(c, "btn_dafeng");
                 sub.WaitFor("stopjudge");
                 Assert.Equal("开始打分", f.btn_dafeng.Text);
+                MQTTnet.Core.Client.MqttClient client = App.Get<MQTTnet.Core.Client.MqttClient>(f, "mqttClient");
                 f.btn_exit.PerformClick();
                 sub.WaitFor("over");
+                App.WaitUntil(() => !client.IsConnected);
                 App.WaitUntil(() => Tail(log, mark).Contains("POST /user/deleteJudgeUser/ {\"officeid\":0}"));
                 Assert.True(f.IsDisposed);
                 Assert.True(c.Visible);
