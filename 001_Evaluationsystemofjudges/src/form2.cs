@@ -147,7 +147,7 @@ namespace Evaluation_system_of_judges
                 dataGridView1.Columns[10].HeaderText = Class_Function.ReadIniStr("数据", "shuju9", "最后得分");
             }
 
-            for (int i = 0; i < 9; i++)
+            for (int i = 1; i < 9; i++)
             {
                 dataGridView1.Columns[i].Visible = Class_Function.ReadIniBool("数据", "是否可见" + i, "True");
                 dataGridView1.Columns[i].HeaderText = Class_Function.ReadIniStr("数据", "shuju" + i, "数据列");
