@@ -1,298 +1,304 @@
-using MyProject;
-using DataClass;
-using System;
-using System.ComponentModel;
-using System.Data;
-using System.Data.OleDb;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Evaluation_system_of_judges
 {
-    public partial class BasicControl : UserControl
+    partial class BasicControl
     {
-        public BasicControl()
-        {
-            InitializeComponent();
-        }
-        /// <summary>
-        /// 自定义事件，当用户单击控件时触发该事件。
+        /// <summary> 
+        /// 必需的设计器变量。
         /// </summary>
-        public event BtnClickHandle UserControlBtnClicked;
-        MyModule MyMc = new MyModule();
+        private System.ComponentModel.IContainer components = null;
+        public System.Windows.Forms.Label Lb_Name;
+        private System.Windows.Forms.ToolStripMenuItem 设置姓名字体ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置姓名颜色ToolStripMenuItem;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ToolStripMenuItem 更换姓名底图ToolStripMenuItem;
+        public System.Windows.Forms.Panel panel2;
+        public System.Windows.Forms.TextBox tb_name;
+        private System.Windows.Forms.Button button1;
+        public System.Windows.Forms.ToolStripMenuItem 重命名ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置背景颜色ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 重置底图ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 设置对齐ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 左对方ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 居中ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 右对齐ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripMenuItem 垂直居左水平居左ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 直居左水平居右ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 直居左水平居左ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem 垂直居右水平居左ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 垂直居右水平居中ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 垂直居右水平居右ToolStripMenuItem;
 
-        /// <summary>
-        /// 委托
+        /// <summary> 
+        /// 清理所有正在使用的资源。
         /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public delegate void BtnClickHandle(object sender, EventArgs e);
-        //记录当前控件的名称
-        private string _str_name;
-        public int ID = 0;
-        public int xuhao = 0;
-        private bool _bool_Edit;
-        Class_Move move;
-        public double dou_bili = 1;
-        public BasicControl(int int_xuhao, DataRow row)
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
         {
-            SetStyle(ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.tb_name = new System.Windows.Forms.TextBox();
+            this.button1 = new System.Windows.Forms.Button();
+            this.Lb_Name = new System.Windows.Forms.Label();
+            this.设置姓名字体ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置姓名颜色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.重置底图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.更换姓名底图ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置背景颜色ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.重命名ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.设置对齐ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.左对方ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.居中ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.右对齐ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.垂直居左水平居左ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.直居左水平居右ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.直居左水平居左ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.垂直居右水平居左ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.垂直居右水平居中ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.垂直居右水平居右ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.panel2.SuspendLayout();
+            this.contextMenuStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.Transparent;
+            this.panel2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel2.Controls.Add(this.tb_name);
+            this.panel2.Controls.Add(this.button1);
+            this.panel2.Controls.Add(this.Lb_Name);
+            this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel2.Location = new System.Drawing.Point(12, 12);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(216, 44);
+            this.panel2.TabIndex = 2;
+            // 
+            // tb_name
+            // 
+            this.tb_name.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tb_name.Font = new System.Drawing.Font("微软雅黑", 16.5F, System.Drawing.FontStyle.Bold);
+            this.tb_name.Location = new System.Drawing.Point(0, 0);
+            this.tb_name.Multiline = true;
+            this.tb_name.Name = "tb_name";
+            this.tb_name.Size = new System.Drawing.Size(175, 42);
+            this.tb_name.TabIndex = 3;
+            this.tb_name.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
+            this.tb_name.Visible = false;
+            this.tb_name.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tb_name_KeyDown);
+            this.tb_name.Leave += new System.EventHandler(this.button1_Click);
+            // 
+            // button1
+            // 
+            this.button1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.button1.Location = new System.Drawing.Point(175, 0);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(39, 42);
+            this.button1.TabIndex = 4;
+            this.button1.Text = "OK";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Visible = false;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // Lb_Name
+            // 
+            this.Lb_Name.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Lb_Name.Font = new System.Drawing.Font("微软雅黑", 15F, System.Drawing.FontStyle.Bold);
+            this.Lb_Name.ForeColor = System.Drawing.Color.White;
+            this.Lb_Name.Location = new System.Drawing.Point(0, 0);
+            this.Lb_Name.Name = "Lb_Name";
+            this.Lb_Name.Size = new System.Drawing.Size(214, 42);
+            this.Lb_Name.TabIndex = 0;
+            this.Lb_Name.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.Lb_Name.Click += new System.EventHandler(this.BasicControl_Click);
+            // 
+            // 设置姓名字体ToolStripMenuItem
+            // 
+            this.设置姓名字体ToolStripMenuItem.Name = "设置姓名字体ToolStripMenuItem";
+            this.设置姓名字体ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.设置姓名字体ToolStripMenuItem.Text = "设置字体";
+            this.设置姓名字体ToolStripMenuItem.Click += new System.EventHandler(this.设置姓名字体ToolStripMenuItem_Click);
+            // 
+            // 设置姓名颜色ToolStripMenuItem
+            // 
+            this.设置姓名颜色ToolStripMenuItem.Name = "设置姓名颜色ToolStripMenuItem";
+            this.设置姓名颜色ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.设置姓名颜色ToolStripMenuItem.Text = "设置颜色";
+            this.设置姓名颜色ToolStripMenuItem.Click += new System.EventHandler(this.设置姓名颜色ToolStripMenuItem_Click);
+            // 
+            // contextMenuStrip1
+            // 
+            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.重置底图ToolStripMenuItem,
+            this.更换姓名底图ToolStripMenuItem,
+            this.设置背景颜色ToolStripMenuItem,
+            this.重命名ToolStripMenuItem,
+            this.设置姓名字体ToolStripMenuItem,
+            this.设置姓名颜色ToolStripMenuItem,
+            this.设置对齐ToolStripMenuItem});
+            this.contextMenuStrip1.Name = "contextMenuStrip1";
+            this.contextMenuStrip1.Size = new System.Drawing.Size(149, 158);
+            // 
+            // 重置底图ToolStripMenuItem
+            // 
+            this.重置底图ToolStripMenuItem.Name = "重置底图ToolStripMenuItem";
+            this.重置底图ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.重置底图ToolStripMenuItem.Text = "重置底图";
+            this.重置底图ToolStripMenuItem.Click += new System.EventHandler(this.重置底图ToolStripMenuItem_Click);
+            // 
+            // 更换姓名底图ToolStripMenuItem
+            // 
+            this.更换姓名底图ToolStripMenuItem.Name = "更换姓名底图ToolStripMenuItem";
+            this.更换姓名底图ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.更换姓名底图ToolStripMenuItem.Text = "更换底图";
+            this.更换姓名底图ToolStripMenuItem.Click += new System.EventHandler(this.更换姓名底图ToolStripMenuItem_Click);
+            // 
+            // 设置背景颜色ToolStripMenuItem
+            // 
+            this.设置背景颜色ToolStripMenuItem.Name = "设置背景颜色ToolStripMenuItem";
+            this.设置背景颜色ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.设置背景颜色ToolStripMenuItem.Text = "设置背景颜色";
+            this.设置背景颜色ToolStripMenuItem.Click += new System.EventHandler(this.设置背景颜色ToolStripMenuItem_Click);
+            // 
+            // 重命名ToolStripMenuItem
+            // 
+            this.重命名ToolStripMenuItem.Name = "重命名ToolStripMenuItem";
+            this.重命名ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.重命名ToolStripMenuItem.Text = "重命名";
+            this.重命名ToolStripMenuItem.Visible = false;
+            this.重命名ToolStripMenuItem.Click += new System.EventHandler(this.重命名ToolStripMenuItem_Click);
+            // 
+            // 设置对齐ToolStripMenuItem
+            // 
+            this.设置对齐ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.左对方ToolStripMenuItem,
+            this.居中ToolStripMenuItem,
+            this.右对齐ToolStripMenuItem,
+            this.toolStripSeparator1,
+            this.垂直居左水平居左ToolStripMenuItem,
+            this.直居左水平居右ToolStripMenuItem,
+            this.直居左水平居左ToolStripMenuItem,
+            this.toolStripSeparator2,
+            this.垂直居右水平居左ToolStripMenuItem,
+            this.垂直居右水平居中ToolStripMenuItem,
+            this.垂直居右水平居右ToolStripMenuItem});
+            this.设置对齐ToolStripMenuItem.Name = "设置对齐ToolStripMenuItem";
+            this.设置对齐ToolStripMenuItem.Size = new System.Drawing.Size(148, 22);
+            this.设置对齐ToolStripMenuItem.Text = "设置对齐方式";
+            // 
+            // 左对方ToolStripMenuItem
+            // 
+            this.左对方ToolStripMenuItem.Name = "左对方ToolStripMenuItem";
+            this.左对方ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.左对方ToolStripMenuItem.Text = "垂直居中水平居左";
+            this.左对方ToolStripMenuItem.Click += new System.EventHandler(this.左对方ToolStripMenuItem_Click);
+            // 
+            // 居中ToolStripMenuItem
+            // 
+            this.居中ToolStripMenuItem.Name = "居中ToolStripMenuItem";
+            this.居中ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.居中ToolStripMenuItem.Text = "垂直居中水平居中";
+            this.居中ToolStripMenuItem.Click += new System.EventHandler(this.居中ToolStripMenuItem_Click);
+            // 
+            // 右对齐ToolStripMenuItem
+            // 
+            this.右对齐ToolStripMenuItem.Name = "右对齐ToolStripMenuItem";
+            this.右对齐ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.右对齐ToolStripMenuItem.Text = "垂直居中水平居右";
+            this.右对齐ToolStripMenuItem.Click += new System.EventHandler(this.右对齐ToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(169, 6);
+            // 
+            // 垂直居左水平居左ToolStripMenuItem
+            // 
+            this.垂直居左水平居左ToolStripMenuItem.Name = "垂直居左水平居左ToolStripMenuItem";
+            this.垂直居左水平居左ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.垂直居左水平居左ToolStripMenuItem.Text = "垂直居上水平居左";
+            this.垂直居左水平居左ToolStripMenuItem.Click += new System.EventHandler(this.垂直居左水平居左ToolStripMenuItem_Click);
+            // 
+            // 直居左水平居右ToolStripMenuItem
+            // 
+            this.直居左水平居右ToolStripMenuItem.Name = "直居左水平居右ToolStripMenuItem";
+            this.直居左水平居右ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.直居左水平居右ToolStripMenuItem.Text = "垂直居上水平居中";
+            this.直居左水平居右ToolStripMenuItem.Click += new System.EventHandler(this.直居左水平居右ToolStripMenuItem_Click);
+            // 
+            // 直居左水平居左ToolStripMenuItem
+            // 
+            this.直居左水平居左ToolStripMenuItem.Name = "直居左水平居左ToolStripMenuItem";
+            this.直居左水平居左ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.直居左水平居左ToolStripMenuItem.Text = "垂直居上水平居右";
+            this.直居左水平居左ToolStripMenuItem.Click += new System.EventHandler(this.直居左水平居左ToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(169, 6);
+            // 
+            // 垂直居右水平居左ToolStripMenuItem
+            // 
+            this.垂直居右水平居左ToolStripMenuItem.Name = "垂直居右水平居左ToolStripMenuItem";
+            this.垂直居右水平居左ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.垂直居右水平居左ToolStripMenuItem.Text = "垂直居下水平居左";
+            this.垂直居右水平居左ToolStripMenuItem.Click += new System.EventHandler(this.垂直居右水平居左ToolStripMenuItem_Click);
+            // 
+            // 垂直居右水平居中ToolStripMenuItem
+            // 
+            this.垂直居右水平居中ToolStripMenuItem.Name = "垂直居右水平居中ToolStripMenuItem";
+            this.垂直居右水平居中ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.垂直居右水平居中ToolStripMenuItem.Text = "垂直居下水平居中";
+            this.垂直居右水平居中ToolStripMenuItem.Click += new System.EventHandler(this.垂直居右水平居中ToolStripMenuItem_Click);
+            // 
+            // 垂直居右水平居右ToolStripMenuItem
+            // 
+            this.垂直居右水平居右ToolStripMenuItem.Name = "垂直居右水平居右ToolStripMenuItem";
+            this.垂直居右水平居右ToolStripMenuItem.Size = new System.Drawing.Size(172, 22);
+            this.垂直居右水平居右ToolStripMenuItem.Text = "垂直居下水平居右";
+            this.垂直居右水平居右ToolStripMenuItem.Click += new System.EventHandler(this.垂直居右水平居右ToolStripMenuItem_Click);
+            // 
+            // BasicControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.Transparent;
+            this.ContextMenuStrip = this.contextMenuStrip1;
+            this.Controls.Add(this.panel2);
             this.DoubleBuffered = true;
-            this.UpdateStyles();
-            InitializeComponent();
-            Str_name = row["别名"].ToString();
-            ID = int.Parse(row["id"].ToString());
-            str_huanjiename = row["环节名称"].ToString();
-            double.TryParse(row["分数占比"].ToString(), out dou_bili);
-            xuhao = int_xuhao;
-            this.Tag = xuhao.ToString();
-            SetFormat();
-        }
-        string str_huanjiename = "";
-        public void SetFormat()
-        {
-            try
-            {
-                if (!DealdbImg.SetPhoto(panel2, "6", "系统设置"))
-                    panel2.BackColor = Class_Function.ReadIniColor("环节设置", "背景颜色", "White");
-                else
-                {
-                    panel2.BackColor = Color.Transparent;
-                }
-                this.Tag = xuhao.ToString();
-                int int_left = Class_Function.ReadIniInt("环节设置", "left" + xuhao, "0");
-                int int_top = Class_Function.ReadIniInt("环节设置", "top" + xuhao, "0");
-                int int_w = Class_Function.ReadIniInt("环节设置", "width", "300");
-                int int_h = Class_Function.ReadIniInt("环节设置", "height", "120");
-                int int_X = Class_Function.ReadIniInt("分辨率", "x", "1024");
-                int int_Y = Class_Function.ReadIniInt("分辨率", "y", "768");
+            this.Name = "BasicControl";
+            this.Padding = new System.Windows.Forms.Padding(12);
+            this.Size = new System.Drawing.Size(240, 68);
+            this.Click += new System.EventHandler(this.BasicControl_Click);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.contextMenuStrip1.ResumeLayout(false);
+            this.ResumeLayout(false);
 
-                //宽度或高度不小于分辨率时，缩小为分辨率的0.75
-                //位置超出分辨率时靠右/靠下放置，小于0的设置0
-                if (int_w >= int_X)
-                {
-                    int_w = Convert.ToInt32(int_X * 0.75);
-                }
-                if (int_h >= int_Y)
-                {
-                    int_h = Convert.ToInt32(int_Y * 0.75);
-                }
-                if (int_left > int_X)
-                {
-                    int_left = int_X - int_w;
-                }
-                if (int_left < 0)
-                {
-                    int_left = 0;
-                }
-
-                if ((int_top) > int_Y)
-                {
-                    int_top = int_Y - int_h;
-                }
-                if (int_top < 0)
-                {
-                    int_top = 0;
-                }
-                this.SetBounds(int_left, int_top, int_w, int_h);
-                Lb_Name.ForeColor = Class_Function.ReadIniColor("环节设置", "颜色", "Black");
-                Lb_Name.Font = Class_Function.ReadIniFont("环节设置", "字体", "微软雅黑, 14pt, style=Bold");
-                Lb_Name.TextAlign = Class_Function.ReadIniTextAlign("环节设置", "对齐方式", "中中");
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "提示！");
-            }
         }
 
-        /// <summary>
-        /// 自定义设置评委的姓名属性
-        /// </summary>
-        [Description("评委姓名"), DefaultValue("1号评委"), Category("附加数据")]
-        public string Str_name
-        {
-            set
-            {
-                this._str_name = value;
-                this.Lb_Name.Text = value;
-            }
-            get
-            {
-                return this._str_name;
-            }
-        }
+        #endregion
 
-        /// <summary>
-        /// 是否可编辑（拖动位置）
-        /// </summary>
-        [Category("附加数据"), Description("是否可编辑"), DefaultValue(false)]
-        public bool Bool_Edit
-        {
-            get { return _bool_Edit; }
-            set
-            {
-                if (move == null)
-                    move = new Class_Move(this.ParentForm);
-                if (value && _bool_Edit == false)
-                {
-                    this.BorderStyle = BorderStyle.FixedSingle;
-                    this.MouseDown += new MouseEventHandler(move.MyMouseDown);
-                    this.MouseLeave += new EventHandler(move.MyMouseLeave);
-                    this.MouseMove += new MouseEventHandler(move.MyMouseMove);
-                }
-                if (value == false && _bool_Edit)
-                {
-                    this.BorderStyle = BorderStyle.None;
-                    this.MouseDown -= new MouseEventHandler(move.MyMouseDown);
-                    this.MouseLeave -= new EventHandler(move.MyMouseLeave);
-                    this.MouseMove -= new MouseEventHandler(move.MyMouseMove);
-                }
-                _bool_Edit = value;
-            }
-        }
-
-        private void 设置姓名字体ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Class_Function.SetFont("环节设置", "字体", Lb_Name);
-        }
-
-        private void 设置姓名颜色ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Class_Function.SetColor("环节设置", "颜色", Lb_Name);
-        }
-
-        private void 设置背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (Class_Function.SetColor("环节设置", "背景颜色", Lb_Name))
-            {
-                DealdbImg.SetNullImage(panel2, "6", "系统设置", false);
-                SetFormat();
-            }
-        }
-
-        private void 重置底图ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            DealdbImg.SetNullImage(panel2, "6", "系统设置", false);
-            SetFormat();
-        }
-
-        private void 更换姓名底图ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (DealdbImg.ChangePhoto(panel2, "6", "系统设置"))
-            {
-                panel2.BackColor = Color.Transparent;
-            }
-        }
-        /// <summary>
-        /// 重命名
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public void 重命名ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            button1.Visible = true;
-            tb_name.Visible = true;
-            Lb_Name.Visible = false;
-            tb_name.Text = this.Str_name;
-            tb_name.Focus();
-        }
-        /// <summary>
-        /// 确定
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
-        {
-            string str = tb_name.Text.Trim();
-            if (String.IsNullOrEmpty(str))
-                return;
-            tb_name.Visible = false;
-            button1.Visible = false;
-            Lb_Name.Visible = true;
-            this.Str_name = str;
-            MyMc.getsqlcom("update 环节设置 set 别名='" + str.Replace("'", "''") + "' where id=" + ID);
-        }
-
-        /// <summary>
-        /// 确定 回车
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void tb_name_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Enter)
-                button1_Click(sender, e);
-        }
-
-        private void 左对方ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.MiddleLeft;
-            Class_Function.WriteIni("环节设置", "对齐方式", "中左");
-        }
-
-        private void 居中ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.MiddleCenter;
-            Class_Function.WriteIni("环节设置", "对齐方式", "中中");
-        }
-
-        private void 右对齐ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.MiddleRight;
-            Class_Function.WriteIni("环节设置", "对齐方式", "中右");
-        }
-
-        private void 垂直居左水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.TopLeft;
-            Class_Function.WriteIni("环节设置", "对齐方式", "上左");
-        }
-
-        private void 直居左水平居右ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.TopCenter;
-            Class_Function.WriteIni("环节设置", "对齐方式", "上中");
-        }
-
-        private void 直居左水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.TopRight;
-            Class_Function.WriteIni("环节设置", "对齐方式", "上右");
-        }
-
-        private void 垂直居右水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.BottomLeft;
-            Class_Function.WriteIni("环节设置", "对齐方式", "下左");
-        }
-
-        private void 垂直居右水平居中ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.BottomCenter;
-            Class_Function.WriteIni("环节设置", "对齐方式", "下中");
-        }
-
-        private void 垂直居右水平居右ToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Lb_Name.TextAlign = ContentAlignment.BottomRight;
-            Class_Function.WriteIni("环节设置", "对齐方式", "下右");
-        }
-
-        public void BasicControl_Click(object sender, EventArgs e)
-        {
-            if (Bool_Edit) return;
-            MyProjectPublicVar.id_huanjie = ID;
-            MyProjectPublicVar.Str_huanjiename = Str_name;
-            MyProjectPublicVar.dou_bili = dou_bili;
-            if (MyPublicVar.Frm_main != null && MyPublicVar.Frm_main.list_form != null &&
-                MyPublicVar.Frm_main.list_form.Count > 0)
-            {
-                ((Form1)MyPublicVar.Frm_main.list_form[0]).control_flag.Str_name = this.Str_name;
-            }
-            if (UserControlBtnClicked != null)
-            {
-                UserControlBtnClicked(this, new EventArgs());
-            }
-        }
     }
+
 }
