@@ -27,17 +27,17 @@ namespace Evaluation_system_of_judges
     public class Form1 : Form
     {
         private Class_Move move;
-        private DataTable datatable;
+        private DataTable playerTable;
         public int xuhao;
         private int int_num_player;
         private int ID_Player;
         public List<Control_Pw> list;
         public List<Control_BQ> list1;
         private MyModule MyMc = new MyModule();
-        private DataTable dt;
-        private SunVoteDll.ConnectEventCallbackDelegate cecd;
-        private SunVoteDll.VoteEventCallbackDelegate vecd;
-        public SunVoteDll.KeyEventCallbackDelegate kecd;
+        private DataTable judgeTable;
+        private SunVoteDll.ConnectEventCallbackDelegate connectCallback;
+        private SunVoteDll.VoteEventCallbackDelegate voteCallback;
+        public SunVoteDll.KeyEventCallbackDelegate keyCallback;
         public SunVoteDll SunVote;
         private string updatastyle;
         private string xiaoshuwei;
@@ -50,14 +50,14 @@ namespace Evaluation_system_of_judges
         public double feng1;
         public double miao1;
         private string ScoreStyle = "单个提交";
-        private bool flag;
+        private bool selecting;
         private Point p;
         private int x1;
         private int y1;
         private int width1;
         private int height1;
         private bool bool_set;
-        private List<Control_Pw> list2;
+        private List<Control_Pw> selectedJudges;
         private DataList data;
         private List<DataList> listshuju;
         private int dataxuhao;
@@ -147,25 +147,25 @@ namespace Evaluation_system_of_judges
             // Exactly eight labels are made; ShowData fills them from columns 数据1..数据8 by index.
             for (int i = 1; i <= 8; i++)
             {
-                Control_BQ bt = new Control_BQ();
-                bt.Bool_SetImage = false;
-                bt.Tag = "标签" + i.ToString();
-                bt.Name = "Lb_" + i.ToString();
-                bt.Visible = Class_Function.ReadIniBool("数据", "是否可见" + i.ToString(), "False");
-                bt.SetFormat();
-                list1.Add(bt);
-                Controls.Add(bt);
+                Control_BQ dataLabel = new Control_BQ();
+                dataLabel.Bool_SetImage = false;
+                dataLabel.Tag = "标签" + i.ToString();
+                dataLabel.Name = "Lb_" + i.ToString();
+                dataLabel.Visible = Class_Function.ReadIniBool("数据", "是否可见" + i.ToString(), "False");
+                dataLabel.SetFormat();
+                list1.Add(dataLabel);
+                Controls.Add(dataLabel);
             }
             // Max and min are shown only for rule 0, the rule that drops them.
-            bool bool_dafen = Class_Function.int_guize == 0;
-            Lb_max.Visible = bool_dafen;
-            Lb_min.Visible = bool_dafen;
+            bool showMaxMin = Class_Function.int_guize == 0;
+            Lb_max.Visible = showMaxMin;
+            Lb_min.Visible = showMaxMin;
             SetTimeControl();
             ///照片位置
             int int_left = Class_Function.ReadIniInt("选手照片", "left", "0");
             int int_top = Class_Function.ReadIniInt("选手照片", "top", "0");
             int int_width = Class_Function.ReadIniInt("选手照片", "width", "135");
-            int int_heitht = Class_Function.ReadIniInt("选手照片", "height", "174");
+            int int_height = Class_Function.ReadIniInt("选手照片", "height", "174");
             int int_x = Class_Function.ReadIniInt("分辨率", "x", "1366");
             int int_y = Class_Function.ReadIniInt("分辨率", "y", "768");
             // The photo is shrunk to three quarters of the screen when it would not fit. Example:
@@ -175,9 +175,9 @@ namespace Evaluation_system_of_judges
             {
                 int_width = Convert.ToInt32(int_x * 0.75);
             }
-            if (int_heitht >= int_y)
+            if (int_height >= int_y)
             {
-                int_heitht = Convert.ToInt32(int_y * 0.75);
+                int_height = Convert.ToInt32(int_y * 0.75);
             }
             // A left beyond the screen is moved so the right edge touches it; negatives clamp to
             // 0.
@@ -191,13 +191,13 @@ namespace Evaluation_system_of_judges
             }
             if (int_top > int_y)
             {
-                int_top = int_y - int_heitht;
+                int_top = int_y - int_height;
             }
             if (int_top < 0)
             {
                 int_top = 0;
             }
-            pic_Zp.SetBounds(int_left, int_top, int_width, int_heitht);
+            pic_Zp.SetBounds(int_left, int_top, int_width, int_height);
             pic_Zp.Visible = Class_Function.ReadIniBool("选手照片", "是否可见", "True");
             DealdbImg.SetPhoto(this, "1", "系统设置");
 
@@ -212,19 +212,19 @@ namespace Evaluation_system_of_judges
         }
 
         ///评委位置改变
-        public void userToolTar1_UserControlTextChange(object sender, EventArgs e)
+        public void toolbar_UserControlTextChange(object sender, EventArgs e)
         {
             // Grid layout: n judges per row, with column (i-1)%n and row (i-1)/n. The step is size
             // minus 3 plus the spacing. Example: n 4, width 135, spacing 10 puts judge 6 at column
             // 1, x1 + 142. Any field that fails to parse, or a count below 1, leaves the layout
             // unchanged.
             int n = 1;
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out n) || n < 1) return;
-            int m1 = 0;
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_hangjianju.Text.ToString(), out m1)) return;
-            int m2 = 0;
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_liejianju.Text.ToString(), out m2)) return;
-            int n1 = 0;
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text, out n) || n < 1) return;
+            int hangjianju = 0;
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_hangjianju.Text, out hangjianju)) return;
+            int liejianju = 0;
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_liejianju.Text, out liejianju)) return;
+            int clampCount = 0;
             int x1 = this.list[0].Location.X;
             int y1 = this.list[0].Location.Y;
             int w1 = this.list[0].Width;
@@ -232,28 +232,28 @@ namespace Evaluation_system_of_judges
             int x, y;
             for (int i = 1; i <= this.list.Count; i++)
             {
-                x = x1 + (w1 - 3 + m1) * ((i - 1) % n);
+                x = x1 + (w1 - 3 + hangjianju) * ((i - 1) % n);
                 // A judge past the form edge is pulled back to edge minus its size and counted for
                 // the warning.
                 if (x > MyProjectPublicVar.size.Width)
                 {
                     x = MyProjectPublicVar.size.Width - w1;
-                    n1++;
+                    clampCount++;
                 }
-                y = y1 + (h1 - 3 + m2) * ((i - 1) / n);
+                y = y1 + (h1 - 3 + liejianju) * ((i - 1) / n);
                 if (y > MyProjectPublicVar.size.Height)
                 {
                     y = MyProjectPublicVar.size.Height - h1;
-                    n1++;
+                    clampCount++;
                 }
                 Point m = new Point(x, y);
                 list[i - 1].Location = m;
                 Class_Function.WriteIni("评委", "left" + i.ToString(), m.X.ToString());
                 Class_Function.WriteIni("评委", "top" + i.ToString(), m.Y.ToString());
             }
-            if (n1 > 0)
+            if (clampCount > 0)
             {
-                Frm_msg.show("提示！", "有" + n1.ToString() + "评委处于界面最下边");
+                Frm_msg.show("提示！", "有" + clampCount.ToString() + "评委处于界面最下边");
             }
         }
 
@@ -262,11 +262,11 @@ namespace Evaluation_system_of_judges
         {
             // Judges are loaded in id order; the 1-based index passed in is the judge's sequence
             // number.
-            dt = MyMc.getDataTable("select * from 评委信息 order by id");
+            judgeTable = MyMc.getDataTable("select * from 评委信息 order by id");
             list = new List<Control_Pw>();
-            for (int i = 1; i <= dt.Rows.Count; i++)
+            for (int i = 1; i <= judgeTable.Rows.Count; i++)
             {
-                Control_Pw pw = new Control_Pw(dt.Rows[i - 1], i);
+                Control_Pw pw = new Control_Pw(judgeTable.Rows[i - 1], i);
                 list.Add(pw);
                 Controls.Add(pw);
                 pw.BringToFront();
@@ -486,8 +486,7 @@ namespace Evaluation_system_of_judges
             {
                 updatastyle = Class_Function.ReadIniStr("DB52", "修改模式", "0");
                 xiaoshuwei = Class_Function.ReadIniStr("DB52", "小数位", "0");
-                decimal m;
-                m = 0;
+                decimal m = 0;
                 // A failed parse leaves m at 0, so an unreadable limit becomes "0".
                 decimal.TryParse(Class_Function.ReadIniStr("DB52", "最大值", "100"), out m);
                 maxnum = m.ToString();
@@ -514,12 +513,12 @@ namespace Evaluation_system_of_judges
                 }
                 // The delegates are kept in fields so the garbage collector does not reclaim them
                 // while native code still holds the callbacks.
-                cecd = ConnectEventCallBackFunction;
-                vecd = VoteEventCallBackFunction;
-                kecd = KeyEventCallBackFunction;
-                SunVote.SetConnectEventCallBackA(cecd);
-                SunVote.SetVoteEventCallBackA(vecd);
-                SunVote.SetKeyEventCallBackA(kecd);
+                connectCallback = ConnectEventCallBackFunction;
+                voteCallback = VoteEventCallBackFunction;
+                keyCallback = KeyEventCallBackFunction;
+                SunVote.SetConnectEventCallBackA(connectCallback);
+                SunVote.SetVoteEventCallBackA(voteCallback);
+                SunVote.SetKeyEventCallBackA(keyCallback);
                 try
                 {
                     SunVote.ConnectA(1, "");
@@ -687,8 +686,8 @@ namespace Evaluation_system_of_judges
         {
             // Reloads contestants and returns to the first. ShuaXing reloads but keeps the current
             // position.
-            datatable = MyMc.getDataTable("select * from 选手信息 order by 序号");
-            int_num_player = datatable.Rows.Count;
+            playerTable = MyMc.getDataTable("select * from 选手信息 order by 序号");
+            int_num_player = playerTable.Rows.Count;
             xuhao = 0;
             if (int_num_player > 0)
             {
@@ -701,8 +700,8 @@ namespace Evaluation_system_of_judges
         /// </summary>
         public void ShuaXing()
         {
-            datatable = MyMc.getDataTable("select * from 选手信息 order by 序号");
-            int_num_player = datatable.Rows.Count;
+            playerTable = MyMc.getDataTable("select * from 选手信息 order by 序号");
+            int_num_player = playerTable.Rows.Count;
             if (int_num_player > 0)
             {
                 ShowData(xuhao);
@@ -727,8 +726,8 @@ namespace Evaluation_system_of_judges
             {
                 list[0].Focus();
             }
-            if (datatable == null) return;
-            if (datatable.Rows.Count <= 0)
+            if (playerTable == null) return;
+            if (playerTable.Rows.Count <= 0)
             {
                 Frm_msg.show("提示！", "请添加选手信息！");
                 return;
@@ -742,7 +741,7 @@ namespace Evaluation_system_of_judges
                     MyPublicVar.Frm_main.GridView_UserInfo.CurrentCell = MyPublicVar.Frm_main.GridView_UserInfo.Rows[xh].Cells[0];///将主控台选手详情列表的选中项设置为当前选手项
                 }
             }
-            DataRow dr = datatable.Rows[xh];
+            DataRow dr = playerTable.Rows[xh];
             ID_Player = int.Parse(dr["id"].ToString());
             for (int i = 0; i < 8; i++)
             {
@@ -847,11 +846,11 @@ namespace Evaluation_system_of_judges
             // changes.
             if (!bool_bianji)
             {
-                if (list2 != null && list2.Count > 1)///有选中评委
+                if (selectedJudges != null && selectedJudges.Count > 1)///有选中评委
                 {
-                    for (int s = 0; s < list2.Count; s++)
+                    for (int s = 0; s < selectedJudges.Count; s++)
                     {
-                        list2[s].Bool_Edit = false;
+                        selectedJudges[s].Bool_Edit = false;
                     }
                 }
                 else
@@ -1035,74 +1034,74 @@ namespace Evaluation_system_of_judges
                 return;
             }
             ///取评委打分
-            List<double> l = new List<double>();
-            double dou1;
-            double s = 0, pingjun = 0;
-            if (datatable.Rows.Count <= 0)
+            List<double> scores = new List<double>();
+            double weight;
+            double total = 0, pingjun = 0;
+            if (playerTable.Rows.Count <= 0)
             {
                 Frm_msg.show("提示！", "请添加选手信息！");
                 return;
             }
-            int num = 0;
+            int scoredCount = 0;
             double pingweishu = 0;
             // A box that is empty or fails to parse counts as 0, and zero is treated as "did not
-            // score". It still takes a slot in l and is saved as 0, but it is excluded from num
-            // and, under rule 3, from pingweishu.
+            // score". It still takes a slot in scores and is saved as 0, but it is excluded from
+            // scoredCount and, under rule 3, from pingweishu.
             for (int i = 0; i < list.Count; i++)
             {
-                dou1 = list[i].dou_bili;
+                weight = list[i].dou_bili;
                 double myscore = 0;
                 double.TryParse(list[i].tb_score.Text.Trim(), out myscore);
                 if (myscore != 0)
                 {
-                    num++;
+                    scoredCount++;
                 }
                 // Rule 3 weights each score by that judge's dou_bili and sums only the weights of
                 // judges who scored. Example: weights 1 and 2 on scores 8 and 9 give (8 + 18) / 3
                 // = 8.667 at the rule 3 branch.
                 if (Class_Function.int_guize == 3)
                 {
-                    myscore = myscore * dou1;
+                    myscore = myscore * weight;
                     if (myscore != 0)
-                        pingweishu += dou1;
+                        pingweishu += weight;
                 }
-                l.Add(myscore);
-                s += myscore;
+                scores.Add(myscore);
+                total += myscore;
             }
             // A total of zero means nobody scored, so nothing is displayed or saved.
-            if (s == 0) return;
-            l.Sort();
+            if (total == 0) return;
+            scores.Sort();
             //去掉最高分和最低分
-            double max = l[list.Count - 1];
+            double max = scores[list.Count - 1];
             double min = 0;
             for (int i = 0; i < list.Count; i++)
             {
-                if (l[i] > 0)
+                if (scores[i] > 0)
                 {
-                    min = l[i];
+                    min = scores[i];
                     break;
                 }
             }
             // Drop-highest-and-lowest applies only when more than two judges gave a nonzero score;
             // with two or fewer, pingjun stays 0 and a zero result is saved. Example: scores 8, 9,
-            // 0, 7, 10 give num 4, s 34, max 10, min 7, so (34 - 10 - 7) / 2 = 8.5.
-            if (Class_Function.int_guize == 0 && num > 2)///双去
+            // 0, 7, 10 give scoredCount 4, total 34, max 10, min 7, so (34 - 10 - 7) / 2 = 8.5.
+            if (Class_Function.int_guize == 0 && scoredCount > 2)///双去
             {
-                pingjun = (s - max - min) / (num - 2);
+                pingjun = (total - max - min) / (scoredCount - 2);
             }
             // Plain mean over judges who scored: 34 / 4 = 8.5 in the example above.
             if (Class_Function.int_guize == 1)///算平均
             {
-                pingjun = s / num;
+                pingjun = total / scoredCount;
             }
             if (Class_Function.int_guize == 3)///系数
             {
-                pingjun = (s) / pingweishu;
+                pingjun = total / pingweishu;
             }
             // Rule 2 keeps the raw sum with no division.
             if (Class_Function.int_guize == 2)///累计总分 
             {
-                pingjun = s;
+                pingjun = total;
             }
             // When the copy is not registered, one is added to the result before the global factor
             // is applied.
@@ -1138,11 +1137,11 @@ namespace Evaluation_system_of_judges
             List<SqlStrParameter> l_str = new List<SqlStrParameter>();
             for (int i = 0; i < list.Count; i++)
             {
-                double temp;
-                double.TryParse(list[i].tb_score.Text.Trim(), out temp);
+                double score;
+                double.TryParse(list[i].tb_score.Text.Trim(), out score);
                 MyMc.getnumsql("select count(*) from 分数 where 选手=" + ID_Player.ToString() + " and 评委=" + list[i].ID.ToString() + " and 环节=" + MyProjectPublicVar.id_huanjie.ToString(), out n);
                 strsql = n > 0 ? "update 分数 set 分数=? where 选手=? and 评委=? and 环节=?" : "insert into 分数 (分数,选手,评委,环节) values (?,?,?,?)";
-                l_str.Add(new SqlStrParameter(strsql, new object[] { temp, ID_Player, list[i].ID, MyProjectPublicVar.id_huanjie }));
+                l_str.Add(new SqlStrParameter(strsql, new object[] { score, ID_Player, list[i].ID, MyProjectPublicVar.id_huanjie }));
             }
             MyMc.getsqlcom(l_str);
         }
@@ -1191,7 +1190,7 @@ namespace Evaluation_system_of_judges
                     string str = PublicRegVar.boolreg ? PublicRegVar.orderid : "0";
                     MqttApplicationMessage message = new MqttApplicationMessage("scoring" + str, Encoding.UTF8.GetBytes("over"), MqttQualityOfServiceLevel.ExactlyOnce, false);
                     MqttClient client = mqttClient;
-                    mqttClient?.PublishAsync(message).ContinueWith(t => client.DisconnectAsync());
+                    client.PublishAsync(message).ContinueWith(t => client.DisconnectAsync());
                     mqttClient = null;
                 }
                 // Removes this order's judge accounts on the same host in the background;
@@ -1204,10 +1203,9 @@ namespace Evaluation_system_of_judges
                     StringBuilder sb = new StringBuilder();
                     int officeid = PublicRegVar.boolreg ? int.Parse(PublicRegVar.orderid) : 0;
                     var da = new { officeid };
-                    JavaScriptSerializer JsonString = new JavaScriptSerializer();
-                    JsonString.Serialize(da, sb);
-                    string str_serialize = sb.ToString();
-                    HttpService.Post(str_serialize, "http://" + ip + ":3000/user/deleteJudgeUser/");
+                    JavaScriptSerializer serializer = new JavaScriptSerializer();
+                    serializer.Serialize(da, sb);
+                    HttpService.Post(sb.ToString(), "http://" + ip + ":3000/user/deleteJudgeUser/");
                 });
             }
             MyPublicVar.Frm_home.Close();
@@ -1375,16 +1373,16 @@ namespace Evaluation_system_of_judges
             {
                 this.p.X = e.X;
                 this.p.Y = e.Y;
-                this.flag = true;
+                this.selecting = true;
             }
         }
 
         private void Form1_MouseUp(object sender, MouseEventArgs e)
         {
-            if (this.flag)
+            if (this.selecting)
             {
                 this.bool_set = false;
-                list2 = new List<Control_Pw>();
+                selectedJudges = new List<Control_Pw>();
                 for (int i = 0; i < list.Count; i++)
                 {
                     // Rubber-band selection: a judge is picked when its top-left corner lies
@@ -1393,7 +1391,7 @@ namespace Evaluation_system_of_judges
                     if (list[i].Left > p.X && list[i].Top > p.Y && e.X > list[i].Left && e.Y > list[i].Top)
                     {
                         list[i].Bool_Edit = true;
-                        list2.Add(list[i]);
+                        selectedJudges.Add(list[i]);
                         // The first judge hit in list order becomes the anchor for the align
                         // commands.
                         if (!bool_set)
@@ -1407,43 +1405,43 @@ namespace Evaluation_system_of_judges
                     }
                 }
                 // The align menu opens only when at least two judges are selected.
-                if (list2 != null && list2.Count > 1)
+                if (selectedJudges != null && selectedJudges.Count > 1)
                 {
                     contextMenuStrip2.Show(e.Location);
                 }
-                flag = false;
+                selecting = false;
             }
         }
 
         private void 水平对齐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (list2 != null && list2.Count > 1)
+            if (selectedJudges != null && selectedJudges.Count > 1)
             {
-                for (int i = 2; i <= list2.Count; i++)
+                for (int i = 2; i <= selectedJudges.Count; i++)
                 {
                     // Each selected judge is placed one anchor width minus 12 to the right of the
                     // previous, so neighbours overlap by 12. Example: width 135 puts the third at
                     // anchor x + 246.
                     Point m = new Point(x1 + (width1 - 12) * (i - 1), y1);///控件位置
-                    list2[i - 1].Location = m;
+                    selectedJudges[i - 1].Location = m;
                     // The ini key uses the judge's own xuhao, not its position in the selection.
-                    Class_Function.WriteIni("评委", "left" + list2[i - 1].xuhao.ToString(), m.X.ToString());
-                    Class_Function.WriteIni("评委", "top" + list2[i - 1].xuhao.ToString(), m.Y.ToString());
+                    Class_Function.WriteIni("评委", "left" + selectedJudges[i - 1].xuhao.ToString(), m.X.ToString());
+                    Class_Function.WriteIni("评委", "top" + selectedJudges[i - 1].xuhao.ToString(), m.Y.ToString());
                 }
             }
         }
 
         private void 垂直对齐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (list2 != null && list2.Count > 1)
+            if (selectedJudges != null && selectedJudges.Count > 1)
             {
-                for (int i = 2; i <= list2.Count; i++)
+                for (int i = 2; i <= selectedJudges.Count; i++)
                 {
                     // Same as the horizontal case, stepping by anchor height minus 12.
                     Point m = new Point(x1, y1 + (height1 - 12) * (i - 1));///控件位置
-                    list2[i - 1].Location = m;
-                    Class_Function.WriteIni("评委", "left" + list2[i - 1].xuhao.ToString(), m.X.ToString());
-                    Class_Function.WriteIni("评委", "top" + list2[i - 1].xuhao.ToString(), m.Y.ToString());
+                    selectedJudges[i - 1].Location = m;
+                    Class_Function.WriteIni("评委", "left" + selectedJudges[i - 1].xuhao.ToString(), m.X.ToString());
+                    Class_Function.WriteIni("评委", "top" + selectedJudges[i - 1].xuhao.ToString(), m.Y.ToString());
                 }
             }
         }
@@ -1454,7 +1452,7 @@ namespace Evaluation_system_of_judges
             // character.
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != '-')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != '.' && e.KeyChar != '-')
                     e.Handled = true;
             }
             if (e.KeyChar == '-' && tb_score.Text.Length > 0)
@@ -1470,11 +1468,8 @@ namespace Evaluation_system_of_judges
                     e.Handled = true;   //小数点不能在第一位
                 else
                 {
-                    float f;
-                    bool result = false;
-                    result = float.TryParse(tb_score.Text, out f);
-                    float res;
-                    if (!float.TryParse(tb_score.Text + e.KeyChar.ToString(), out res))
+                    bool result = float.TryParse(tb_score.Text, out _);
+                    if (!float.TryParse(tb_score.Text + e.KeyChar.ToString(), out _))
                         e.Handled = result;
                 }
             }
@@ -1803,7 +1798,7 @@ namespace Evaluation_system_of_judges
             if (ScoreStyle == "多个打分")///多个打分
             {
                 // In multi mode the last two characters carry the contestant's 1-based position in
-                // datatable, and the rest is the score. Example: "8503" gives contestant 3 with
+                // playerTable, and the rest is the score. Example: "8503" gives contestant 3 with
                 // score "85"; "8.5A2" maps A to 1 and gives contestant 12 with score "8.5".
                 int length = 2;
                 int xuhao = 0;
@@ -1823,7 +1818,7 @@ namespace Evaluation_system_of_judges
                 str_key = str_key.Substring(0, str_key.Length - length);
                 // The position must fall within 1..Rows.Count. An entry for any valid contestant
                 // is saved, even if that contestant is not on screen.
-                if (xuhao < 1 || xuhao > datatable.Rows.Count)
+                if (xuhao < 1 || xuhao > playerTable.Rows.Count)
                 {
                     DealData(str_biaoshi, name, str_key, "无效数据", "选手序号超过选手人数", xuhao.ToString());
                     return;
@@ -1833,7 +1828,7 @@ namespace Evaluation_system_of_judges
                 str_key = chulixuhao(str_key);
                 // The on-screen box changes only when the entry is for the contestant now shown,
                 // and only when called off the UI thread.
-                if (ID_Player.ToString() == datatable.Rows[xuhao - 1]["ID"].ToString() && info.tb_score.InvokeRequired)
+                if (ID_Player.ToString() == playerTable.Rows[xuhao - 1]["ID"].ToString() && info.tb_score.InvokeRequired)
                 {
                     this.Invoke(new Action(() =>
                     {
@@ -1844,9 +1839,9 @@ namespace Evaluation_system_of_judges
                 double score;
                 double.TryParse(str_key, out score);
                 int n;
-                MyMc.getnumsql("select count(*) from 分数 where 选手=" + datatable.Rows[xuhao - 1]["ID"].ToString() + " and 评委=" + info.ID.ToString() + " and 环节=" + MyProjectPublicVar.id_huanjie.ToString(), out n);
+                MyMc.getnumsql("select count(*) from 分数 where 选手=" + playerTable.Rows[xuhao - 1]["ID"].ToString() + " and 评委=" + info.ID.ToString() + " and 环节=" + MyProjectPublicVar.id_huanjie.ToString(), out n);
                 strsql = n > 0 ? "update 分数 set 分数=?  where 选手=? and 评委=? and 环节=?" : "insert into 分数  (分数,选手,评委,环节) values (?,?,?,?)";
-                listsqlstr.Add(new SqlStrParameter(strsql, new object[] { score, datatable.Rows[xuhao - 1]["ID"].ToString(), info.ID, MyProjectPublicVar.id_huanjie }));
+                listsqlstr.Add(new SqlStrParameter(strsql, new object[] { score, playerTable.Rows[xuhao - 1]["ID"].ToString(), info.ID, MyProjectPublicVar.id_huanjie }));
                 // Only rejected entries are added to listshuju on this path; saved entries are not
                 // logged.
                 MyMc.getsqlcom(listsqlstr);
@@ -1854,13 +1849,12 @@ namespace Evaluation_system_of_judges
             }
         }
 
-        private void qqButton1_Click(object sender, EventArgs e)
+        private void btn_online_Click(object sender, EventArgs e)
         {
             // Connection test: asks every keypad to report and greys out all judge boxes until
             // each replies "online".
-            string str = "online";
             string OrderID = PublicRegVar.boolreg ? PublicRegVar.orderid : "0";
-            MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes(str), MqttQualityOfServiceLevel.AtMostOnce, false);
+            MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes("online"), MqttQualityOfServiceLevel.AtMostOnce, false);
             mqttClient.PublishAsync(message);
             foreach (Control_Pw con in list)
             {
@@ -1928,15 +1922,13 @@ namespace Evaluation_system_of_judges
                     string OrderID = PublicRegVar.boolreg ? PublicRegVar.orderid : "0";
                     if (btn_dafeng.Text == "开始打分")
                     {
-                        string str = "startjudge";
-                        MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes(str), MqttQualityOfServiceLevel.ExactlyOnce, false);
+                        MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes("startjudge"), MqttQualityOfServiceLevel.ExactlyOnce, false);
                         mqttClient.PublishAsync(message);
                         btn_dafeng.Text = "停止打分";
                     }
                     else if (btn_dafeng.Text == "停止打分")
                     {
-                        string str = "stopjudge";
-                        MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes(str), MqttQualityOfServiceLevel.ExactlyOnce, false);
+                        MqttApplicationMessage message = new MqttApplicationMessage("scoring" + OrderID, Encoding.UTF8.GetBytes("stopjudge"), MqttQualityOfServiceLevel.ExactlyOnce, false);
                         mqttClient.PublishAsync(message);
                         btn_dafeng.Text = "开始打分";
                     }
@@ -1957,10 +1949,10 @@ namespace Evaluation_system_of_judges
             // cell is styled.
             Workbook wb = new Workbook();
             Worksheet sheet = wb.Worksheets[0];
-            Style stry1 = wb.CreateStyle();
-            stry1.ForegroundColor = Color.FromArgb(199, 214, 157);      //背影颜色
-            stry1.HorizontalAlignment = TextAlignmentType.Center;
-            stry1.Pattern = BackgroundType.Solid;
+            Style headerStyle = wb.CreateStyle();
+            headerStyle.ForegroundColor = Color.FromArgb(199, 214, 157);      //背影颜色
+            headerStyle.HorizontalAlignment = TextAlignmentType.Center;
+            headerStyle.Pattern = BackgroundType.Solid;
 
             sheet.Cells[0, 0].PutValue("序号");
             sheet.Cells[0, 1].PutValue("时间");
@@ -1983,7 +1975,7 @@ namespace Evaluation_system_of_judges
                 sheet.Cells[i + 1, 7].PutValue(listshuju[i].beizhu);
             }
 
-            sheet.Cells[0, 0].SetStyle(stry1);
+            sheet.Cells[0, 0].SetStyle(headerStyle);
             // The folder under the program directory is created on first export. The timestamp
             // runs to ten-thousandths of a second, so repeated exports get distinct names.
             string path = Application.StartupPath + @"\打分数据\";
@@ -2529,7 +2521,7 @@ namespace Evaluation_system_of_judges
             this.btn_online.TabIndex = 131;
             this.btn_online.Text = "测试连接";
             this.btn_online.UseVisualStyleBackColor = true;
-            this.btn_online.Click += new System.EventHandler(this.qqButton1_Click);
+            this.btn_online.Click += new System.EventHandler(this.btn_online_Click);
             // 
             // btn_back
             // 

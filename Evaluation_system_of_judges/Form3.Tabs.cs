@@ -717,7 +717,7 @@ namespace Evaluation_system_of_judges
         // A closed screen no longer follows the layout toolbar.
         private void Frm_score_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MyProjectPublicVar.toolbar.UserControlTextChange -= ((Form1)sender).userToolTar1_UserControlTextChange;
+            MyProjectPublicVar.toolbar.UserControlTextChange -= ((Form1)sender).toolbar_UserControlTextChange;
         }
 
         /// <summary>
@@ -726,7 +726,7 @@ namespace Evaluation_system_of_judges
         /// </summary>
         private void Frm_choose_FormClosed(object sender, FormClosedEventArgs e)
         {
-            MyProjectPublicVar.toolbar.UserControlTextChange -= ((Frm_Choose)sender).userToolTar1_UserControlTextChange;
+            MyProjectPublicVar.toolbar.UserControlTextChange -= ((Frm_Choose)sender).toolbar_UserControlTextChange;
             if (sender == MyPublicVar.Frm_choose)
             {
                 MyPublicVar.Frm_choose = null;

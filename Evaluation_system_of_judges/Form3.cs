@@ -370,7 +370,7 @@ namespace Evaluation_system_of_judges
             MyPublicVar.Frm_score = new Form1();
             MyPublicVar.Frm_result = new Form2();
             MyPublicVar.Frm_home = new Frm_Home();
-            MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_score.userToolTar1_UserControlTextChange;
+            MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_score.toolbar_UserControlTextChange;
             MyPublicVar.Frm_score.FormClosed += this.Frm_score_FormClosed;
             this.list_form = new List<Form>();
             MyPublicVar.Frm_score.Size = this.size;
@@ -386,7 +386,7 @@ namespace Evaluation_system_of_judges
             {
                 MyPublicVar.Frm_choose = new Frm_Choose();
                 MyPublicVar.Frm_choose.bool_yulan = true;
-                MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_choose.userToolTar1_UserControlTextChange;
+                MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_choose.toolbar_UserControlTextChange;
                 MyPublicVar.Frm_choose.FormClosed += this.Frm_choose_FormClosed;
                 MyPublicVar.Frm_choose.Size = this.size;
                 this.list_form.Add(MyPublicVar.Frm_choose);

@@ -269,7 +269,7 @@ namespace Evaluation_system_of_judges
 
             }
         }
-        public void userToolTar1_UserControlTextChange(object sender, EventArgs e)
+        public void toolbar_UserControlTextChange(object sender, EventArgs e)
         {
             int geshu = 1, hangjianju = 0, liejianju = 0;
 
