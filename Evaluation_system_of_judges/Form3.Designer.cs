@@ -876,7 +876,7 @@ namespace Evaluation_system_of_judges
             this.btn_netceshi.Size = new System.Drawing.Size(100, 28);
             this.btn_netceshi.TabIndex = 3;
             this.btn_netceshi.Text = "测试连接";
-            this.btn_netceshi.Click += new System.EventHandler(this.qqButton1_Click);
+            this.btn_netceshi.Click += new System.EventHandler(this.btn_netceshi_Click);
             // 
             // panel5
             // 

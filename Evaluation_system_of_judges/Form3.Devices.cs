@@ -70,13 +70,13 @@ namespace Evaluation_system_of_judges
                   
                     // Typed scores only reach the score screen while scoring is started and that
                     // form is open. Text that is not a number makes double.Parse throw.
-                    MyPublicVar.Frm_score.list[rowIndex].Str_Score =double.Parse(txt_score.Text);
+                    MyPublicVar.Frm_score.list[judgeRowIndex].Str_Score =double.Parse(txt_score.Text);
                 }
                 // Moves selection to the next judge so scores can be typed in sequence; on the
                 // last row the selection stays put.
-                if ((rowIndex + 1) < GridView_PingWeiInfo.Rows.Count)
+                if ((judgeRowIndex + 1) < GridView_PingWeiInfo.Rows.Count)
                 {
-                    GridView_PingWeiInfo.CurrentCell = GridView_PingWeiInfo.Rows[rowIndex + 1].Cells[0];
+                    GridView_PingWeiInfo.CurrentCell = GridView_PingWeiInfo.Rows[judgeRowIndex + 1].Cells[0];
                 }
             }
         }
@@ -107,14 +107,12 @@ namespace Evaluation_system_of_judges
         }
         private void btn_setusb_Click(object sender, EventArgs e)
         {
-            FormSet fr = new FormSet("请用USB线连接基站");
-            fr.ShowDialog();
+            new FormSet("请用USB线连接基站").ShowDialog();
         }
 
         private void btn_setnet_Click(object sender, EventArgs e)
         {
-            FormSet fr = new FormSet("请用网线连接基站，并为基站提供电源");
-            fr.ShowDialog();
+            new FormSet("请用网线连接基站，并为基站提供电源").ShowDialog();
         }
 
         private void Form3_FormClosing(object sender, FormClosingEventArgs e)
@@ -131,9 +129,9 @@ namespace Evaluation_system_of_judges
         #endregion
         #region USB
 
-        private const int WmDevicechange = 0x0219;
-        private const int DbtDevicearrival = 0x8000;
-        private const int DbtDeviceremovecomplete = 0x8004;
+        private const int WM_DEVICECHANGE = 0x0219;
+        private const int DBT_DEVICEARRIVAL = 0x8000;
+        private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 
         private void usb_OnDeviceRemoved(object sender, EventArgs e)
         {
@@ -158,13 +156,13 @@ namespace Evaluation_system_of_judges
         {
             switch (m.Msg)
             {
-                case WmDevicechange:
+                case WM_DEVICECHANGE:
                     switch ((int)m.WParam)
                     {
-                        case DbtDeviceremovecomplete:
+                        case DBT_DEVICEREMOVECOMPLETE:
                             CheckAllDevice();
                             break;
-                        case DbtDevicearrival:
+                        case DBT_DEVICEARRIVAL:
                             CheckAllDevice();
                             break;
                     }
@@ -207,17 +205,17 @@ namespace Evaluation_system_of_judges
         /// </summary>
         public bool CheckDevice(string vendor_id, string product_id, string product_name)
         {
-            HIDDevice myHIDHubDevicePresent = HIDDevice.FindDevice(
+            HIDDevice device = HIDDevice.FindDevice(
                 int.Parse(vendor_id, System.Globalization.NumberStyles.HexNumber),
                 int.Parse(product_id, System.Globalization.NumberStyles.HexNumber),
                 typeof(SpecifiedDevice), false);
 
-            if (myHIDHubDevicePresent != null && !list_Device.Items.Contains(product_name + "已连接"))
+            if (device != null && !list_Device.Items.Contains(product_name + "已连接"))
             {
                 list_Device.Items.Add(product_name + "已连接");
                 return true;
             }
-            else if (myHIDHubDevicePresent == null && list_Device.Items.Contains(product_name + "已连接"))
+            else if (device == null && list_Device.Items.Contains(product_name + "已连接"))
             {
                 list_Device.Items.Remove(product_name + "已连接");
                 return false;
@@ -275,7 +273,7 @@ namespace Evaluation_system_of_judges
         }
       
 
-        private void qqButton1_Click(object sender, EventArgs e)
+        private void btn_netceshi_Click(object sender, EventArgs e)
         {
 
             try
@@ -311,41 +309,41 @@ namespace Evaluation_system_of_judges
         {
             try
             {
-                OpenFileDialog file = new OpenFileDialog();
-                file.Filter = @"文档(*.xls;*.xlsx)|*.xls;*.xlsx;";
-                if (file.ShowDialog() == DialogResult.OK)
+                OpenFileDialog dialog = new OpenFileDialog();
+                dialog.Filter = @"文档(*.xls;*.xlsx)|*.xls;*.xlsx;";
+                if (dialog.ShowDialog() == DialogResult.OK)
                 {
 
-                    Workbook wk = new Workbook(file.FileName);
+                    Workbook wk = new Workbook(dialog.FileName);
                     Cells cs = wk.Worksheets[0].Cells;
                     //获取文本中的数据
-                    DataTable dt = cs.ExportDataTableAsString(0, 0, cs.MaxDataRow + 1, cs.MaxColumn + 1, true);
+                    DataTable sheet = cs.ExportDataTableAsString(0, 0, cs.MaxDataRow + 1, cs.MaxColumn + 1, true);
                     //判断我需要的列中是否存在数据
-                    if (!dt.Columns.Contains("评委姓名"))
+                    if (!sheet.Columns.Contains("评委姓名"))
                     {
                         Frm_msg.show("提示！", "文件中没有包含“评委姓名”的数据列", 1);
                         return;
                     }
                     //判断数据是否为空
-                    if (dt.Rows.Count > 0)
+                    if (sheet.Rows.Count > 0)
                     {
                         //生成评委信息表中的序号数据
                         try
                         {
                             //插入评委信息
                             List<SqlStrParameter> sqllist = new List<SqlStrParameter>();
-                            for (int i = 0; i < dt.Rows.Count; i++)
+                            for (int i = 0; i < sheet.Rows.Count; i++)
                             {
                                 string msql = " insert into 评委信息 (序号,评委姓名) values (?,?)";
                                 // 序号 runs from 1 in sheet row order.
-                                sqllist.Add(new SqlStrParameter(msql, (i + 1), dt.Rows[i]["评委姓名"].ToString()));                           
+                                sqllist.Add(new SqlStrParameter(msql, (i + 1), sheet.Rows[i]["评委姓名"].ToString()));                           
                             }
                             MyMc.getsqlcom(sqllist);
                             inipingwei();
                         }
-                        catch (Exception w)
+                        catch (Exception ex)
                         {
-                            Frm_msg.show("提示!", "数据导入失败！！请检查数据格式是否正确！！\n\r " + w.ToString(), 1);
+                            Frm_msg.show("提示!", "数据导入失败！！请检查数据格式是否正确！！\n\r " + ex.ToString(), 1);
                         }
 
                     }
@@ -355,9 +353,9 @@ namespace Evaluation_system_of_judges
                     }
                 }
             }
-            catch (Exception b)
+            catch (Exception ex)
             {
-                Frm_msg.show("提示!", b.Message, 1);
+                Frm_msg.show("提示!", ex.Message, 1);
             }
         }
         #endregion

@@ -23,29 +23,29 @@ namespace Evaluation_system_of_judges
         /// </summary>
         private void LoadData()
         {
-            dt = MyMc.getDataTable("select 序号,id,数据1,数据2,数据3,数据4,数据5,数据6,数据7,数据8,(select 最后得分 from 最后得分 where 最后得分.id=选手信息.id) as 最后得分 from 选手信息 order by 序号");
-            GridView_UserInfo.DataSource = dt;
+            playerTable = MyMc.getDataTable("select 序号,id,数据1,数据2,数据3,数据4,数据5,数据6,数据7,数据8,(select 最后得分 from 最后得分 where 最后得分.id=选手信息.id) as 最后得分 from 选手信息 order by 序号");
+            GridView_UserInfo.DataSource = playerTable;
             for (int i = 0; i < GridView_UserInfo.Columns.Count; i++)
             {
-                int num = i > 1 ? i - 1 : 0;
-                string def = "数据" + num.ToString();
-                if (num == 0)
+                int key = i > 1 ? i - 1 : 0;
+                string defaultHeader = "数据" + key.ToString();
+                if (key == 0)
                 {
-                    def = "序号";
+                    defaultHeader = "序号";
                 }
-                if (num == 9)
+                if (key == 9)
                 {
-                    def = "最后得分";
+                    defaultHeader = "最后得分";
                 }
                 DataGridViewColumn col = GridView_UserInfo.Columns[i];
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
-                col.HeaderText = Class_Function.ReadIniStr("数据", "shuju" + num.ToString(), def);
-                col.FillWeight = Class_Function.ReadIniInt("数据", "width" + num.ToString(), "10");
-                col.Visible = i != 1 && (i == 10 || Class_Function.ReadIniBool("数据", "是否可见" + num.ToString(), "True"));
+                col.HeaderText = Class_Function.ReadIniStr("数据", "shuju" + key.ToString(), defaultHeader);
+                col.FillWeight = Class_Function.ReadIniInt("数据", "width" + key.ToString(), "10");
+                col.Visible = i != 1 && (i == 10 || Class_Function.ReadIniBool("数据", "是否可见" + key.ToString(), "True"));
                 if (i > 1 && i < 10)
                 {
-                    Label lb = (Label)group_userinfo.Controls.Find("lb_" + num.ToString(), false)[0];
-                    TextBox tb = (TextBox)group_userinfo.Controls.Find("txt_data" + num.ToString(), false)[0];
+                    Label lb = (Label)group_userinfo.Controls.Find("lb_" + key.ToString(), false)[0];
+                    TextBox tb = (TextBox)group_userinfo.Controls.Find("txt_data" + key.ToString(), false)[0];
                     lb.Text = col.HeaderText + ":";
                     lb.Visible = col.Visible;
                     tb.Visible = col.Visible;
@@ -59,12 +59,12 @@ namespace Evaluation_system_of_judges
 
         private void LoadHuanJie()
         {
-            datatabel2 = MyMc.getDataTable("select id,环节名称,别名,分数占比 from 环节设置 order by id");
-            dataGridView1.DataSource = datatabel2;
+            roundTable = MyMc.getDataTable("select id,环节名称,别名,分数占比 from 环节设置 order by id");
+            dataGridView1.DataSource = roundTable;
         }
 
         /// <summary>
-        /// Settings ScoreFormat leaves alone: the tablets server address and the timer length
+        /// Settings LoadSettings leaves alone: the tablets server address and the timer length
         /// while the timer is hidden.
         /// </summary>
         private void IniSet()
@@ -87,10 +87,11 @@ namespace Evaluation_system_of_judges
             int row = GridView_PingWeiInfo.CurrentCell == null ? 0 : GridView_PingWeiInfo.CurrentCell.RowIndex;
             DataTable table = MyMc.getDataTable("select * from 评委信息 order by id");
             List<object> scores = null;
-            // dt holds the contestants in 序号 order, the order of the score screen's xuhao.
-            if (MyPublicVar.Frm_score != null && MyPublicVar.Frm_score.xuhao < dt.Rows.Count)
+            // playerTable holds the contestants in 序号 order, the order of the score screen's
+            // xuhao.
+            if (MyPublicVar.Frm_score != null && MyPublicVar.Frm_score.xuhao < playerTable.Rows.Count)
             {
-                object player = dt.Rows[MyPublicVar.Frm_score.xuhao]["id"];
+                object player = playerTable.Rows[MyPublicVar.Frm_score.xuhao]["id"];
                 List<SqlStrParameter> l_sql = new List<SqlStrParameter>();
                 foreach (DataRow dr in table.Rows)
                 {
@@ -101,10 +102,10 @@ namespace Evaluation_system_of_judges
             // The rows go before the table is swapped, since clearing them moves the selection,
             // whose handler reads the old table.
             GridView_PingWeiInfo.Rows.Clear();
-            datatabel = table;
-            for (int i = 0; i < datatabel.Rows.Count; i++)
+            judgeTable = table;
+            for (int i = 0; i < judgeTable.Rows.Count; i++)
             {
-                DataRow dr = datatabel.Rows[i];
+                DataRow dr = judgeTable.Rows[i];
                 object score = scores == null ? null : scores[i];
                 GridView_PingWeiInfo.Rows.Add(dr["评委姓名"], dr["打分器编码"], dr["分数占比"], dr["备注"], score);
             }
@@ -158,10 +159,10 @@ namespace Evaluation_system_of_judges
 
         private void numric1_ValueChanged(object sender, EventArgs e)
         {
-            int num = (int)numric1.Value;
-            Class_Function.WriteIni("小数点", "geshu", num.ToString());
-            // Built as ScoreFormat builds it: 2 decimals give "{0:.00}".
-            Class_Function.str_format = "{0:.".PadRight(4 + num, '0') + "}";
+            int decimals = (int)numric1.Value;
+            Class_Function.WriteIni("小数点", "geshu", decimals.ToString());
+            // Built as LoadSettings builds it: 2 decimals give "{0:.00}".
+            Class_Function.str_format = "{0:.".PadRight(4 + decimals, '0') + "}";
         }
 
         private void radio_1_CheckedChanged(object sender, EventArgs e)
@@ -414,12 +415,12 @@ namespace Evaluation_system_of_judges
             {
                 return;
             }
-            rowIndex = GridView_PingWeiInfo.CurrentCell.RowIndex;
+            judgeRowIndex = GridView_PingWeiInfo.CurrentCell.RowIndex;
             if (b_keep.Enabled)
             {
                 return;
             }
-            DataRow dr = datatabel.Rows[rowIndex];
+            DataRow dr = judgeTable.Rows[judgeRowIndex];
             int_pwid = Convert.ToInt32(dr["id"]);
             t_name.Text = dr["评委姓名"].ToString();
             t_bianhao.Text = dr["打分器编码"].ToString();
@@ -609,9 +610,9 @@ namespace Evaluation_system_of_judges
         private void toolbtn_start_Click(object sender, EventArgs e)
         {
             // Frm_Choose attaches its round buttons' clicks only when bool_start is already true
-            // while it is built, so this comes before Initialize.
+            // while it is built, so this comes before CreateDisplayForms.
             MyProjectPublicVar.bool_start = true;
-            Initialize();
+            CreateDisplayForms();
             ShowForm("Form2");
             ShowForm("Form1");
             if (MyPublicVar.Frm_choose != null)
@@ -697,21 +698,21 @@ namespace Evaluation_system_of_judges
         /// Screens closed when a contest ends stay disposed in MyPublicVar (Form1 and Frm_Choose
         /// still call Close on them), so a toolbar button builds the one it shows anew.
         /// </summary>
-        private void ShowScreen(string str_flag)
+        private void ShowScreen(string formName)
         {
-            if (str_flag == "Form1" && MyPublicVar.Frm_score != null && MyPublicVar.Frm_score.IsDisposed)
+            if (formName == "Form1" && MyPublicVar.Frm_score != null && MyPublicVar.Frm_score.IsDisposed)
             {
                 MyPublicVar.Frm_score = null;
             }
-            if (str_flag == "Form2" && MyPublicVar.Frm_result != null && MyPublicVar.Frm_result.IsDisposed)
+            if (formName == "Form2" && MyPublicVar.Frm_result != null && MyPublicVar.Frm_result.IsDisposed)
             {
                 MyPublicVar.Frm_result = null;
             }
-            if (str_flag == "Frm_Home" && MyPublicVar.Frm_home != null && MyPublicVar.Frm_home.IsDisposed)
+            if (formName == "Frm_Home" && MyPublicVar.Frm_home != null && MyPublicVar.Frm_home.IsDisposed)
             {
                 MyPublicVar.Frm_home = null;
             }
-            ShowForm(str_flag);
+            ShowForm(formName);
         }
 
         // A closed screen no longer follows the layout toolbar.

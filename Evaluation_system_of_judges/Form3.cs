@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using UsbLibrary;
@@ -17,25 +16,25 @@ namespace Evaluation_system_of_judges
     public partial class Form3 : _360Form
     {
         private MyModule MyMc = new MyModule();
-        private DataTable dt = new DataTable();
+        private DataTable playerTable = new DataTable();
         private string str_tablename = "选手信息";
         public List<Form> list_form;
         public List<Form> list_form1;
-        private int width;
-        private int height;
+        private int displayWidth;
+        private int displayHeight;
         public Form1 frm_score;
         public Form2 frm_result;
         public Frm_Home frm_home;
-        private Size size;
-        private int rowindex;
-        private int rowIndex;
+        private Size displaySize;
+        private int editColumnIndex;
+        private int judgeRowIndex;
         private int int_row = -1;
         private int int_id = -1;
         private int id;
         private bool bj;
         public int biaoshi;
-        private DataTable datatabel2;
-        private DataTable datatabel;
+        private DataTable roundTable;
+        private DataTable judgeTable;
         private System.ComponentModel.IContainer components;
         private Panel panel1;
         private QQButton btn_score;
@@ -266,21 +265,22 @@ namespace Evaluation_system_of_judges
                 Frm_msg.show("提示！", ex.Message, 1);
             }
         }
-        private void ScoreFormat()
+        private void LoadSettings()
         {
-            // Initialize reads the same resolution keys. ScoreFormat stores the size globally,
-            // while Initialize keeps its own copy in this.size for sizing the display forms.
-            this.width = Class_Function.ReadIniInt("分辨率", "x", "1024");
-            this.height = Class_Function.ReadIniInt("分辨率", "y", "768");
-            MyProjectPublicVar.size = new Size(this.width, this.height);
+            // CreateDisplayForms reads the same resolution keys. LoadSettings stores the size
+            // globally, while CreateDisplayForms keeps its own copy in this.displaySize for sizing
+            // the display forms.
+            this.displayWidth = Class_Function.ReadIniInt("分辨率", "x", "1024");
+            this.displayHeight = Class_Function.ReadIniInt("分辨率", "y", "768");
+            MyProjectPublicVar.size = new Size(this.displayWidth, this.displayHeight);
             // The "×" separator matches the entries added to toolcmb_size in Form3_Load.
-            this.toolcmb_size.Text = this.width.ToString() + "×" + this.height.ToString();
+            this.toolcmb_size.Text = this.displayWidth.ToString() + "×" + this.displayHeight.ToString();
             Class_Function.str_format = "{0:.";
-            int num = Class_Function.ReadIniInt("小数点", "geshu", "2");
-            // "{0:." is four characters, so padding to 4 + num adds num zeros before the closing
-            // brace. With 2 decimals this gives "{0:.00}"; with 0 it gives "{0:.}".
-            Class_Function.str_format = Class_Function.str_format.PadRight(4 + num, '0') + "}";
-            this.numric1.Value = num;
+            int decimals = Class_Function.ReadIniInt("小数点", "geshu", "2");
+            // "{0:." is four characters, so padding to 4 + decimals adds decimals zeros before the
+            // closing brace. With 2 decimals this gives "{0:.00}"; with 0 it gives "{0:.}".
+            Class_Function.str_format = Class_Function.str_format.PadRight(4 + decimals, '0') + "}";
+            this.numric1.Value = decimals;
             Class_Function.int_guize = Class_Function.ReadIniInt("规则", "guize", "0");
             // Rule values 0 to 3 each select one radio button. Any other value leaves all four
             // unchecked.
@@ -305,9 +305,9 @@ namespace Evaluation_system_of_judges
                 this.label9.Visible = true;
                 this.t_bili.Visible = true;
             }
-            bool flag = Class_Function.ReadIniBool("选手照片", "是否可见", "True");
-            this.radio_1.Checked = flag;
-            this.radio_2.Checked = !flag;
+            bool showPhoto = Class_Function.ReadIniBool("选手照片", "是否可见", "True");
+            this.radio_1.Checked = showPhoto;
+            this.radio_2.Checked = !showPhoto;
             MyProjectPublicVar.bool_time = Class_Function.ReadIniBool("时间", "是否可见", "True");
             // The timing mode is read only when the timer is visible. Mode "1" and mode "2" each
             // tick one box, and any other value ticks neither.
@@ -339,32 +339,32 @@ namespace Evaluation_system_of_judges
             }
             // Device codes are 0 for USB, 1 for TCP, 2 for DB52 and 3 for iPad. Only codes 0 to 2
             // reveal a settings button or panel here.
-            string text = Class_Function.ReadIniStr("系统设置", "打分器", "0");
-            this.radio_usb.Checked = (text == "0");
-            this.radio_tcp.Checked = (text == "1");
-            this.radio_52.Checked = (text == "2");
-            this.radio_ipad.Checked = (text == "3");
-            this.btn_setusb.Visible = (text == "0");
-            this.btn_setnet.Visible = (text == "1");
-            this.pal_52.Visible = (text == "2");
-            string text2 = Class_Function.ReadIniStr("DB52", "修改模式", "0");
-            this.radio_Yes.Checked = (text2 == "1");
-            this.radio_No.Checked = (text2 == "0");
+            string scorer = Class_Function.ReadIniStr("系统设置", "打分器", "0");
+            this.radio_usb.Checked = (scorer == "0");
+            this.radio_tcp.Checked = (scorer == "1");
+            this.radio_52.Checked = (scorer == "2");
+            this.radio_ipad.Checked = (scorer == "3");
+            this.btn_setusb.Visible = (scorer == "0");
+            this.btn_setnet.Visible = (scorer == "1");
+            this.pal_52.Visible = (scorer == "2");
+            string editMode = Class_Function.ReadIniStr("DB52", "修改模式", "0");
+            this.radio_Yes.Checked = (editMode == "1");
+            this.radio_No.Checked = (editMode == "0");
             this.num_xiaoshu.Value = Class_Function.ReadIniInt("DB52", "小数位", "0");
-            // decimal.TryParse sets num2 to 0 when the text cannot be parsed, so a bad INI value
+            // decimal.TryParse sets limit to 0 when the text cannot be parsed, so a bad INI value
             // becomes 0 rather than keeping the previous one.
-            decimal num2 = 0m;
-            decimal.TryParse(Class_Function.ReadIniStr("DB52", "最大值", "100"), out num2);
-            this.num_up.Value = num2;
-            decimal.TryParse(Class_Function.ReadIniStr("DB52", "最小值", "0"), out num2);
-            this.num_down.Value = num2;
+            decimal limit = 0m;
+            decimal.TryParse(Class_Function.ReadIniStr("DB52", "最大值", "100"), out limit);
+            this.num_up.Value = limit;
+            decimal.TryParse(Class_Function.ReadIniStr("DB52", "最小值", "0"), out limit);
+            this.num_down.Value = limit;
         }
-        private void Initialize()
+        private void CreateDisplayForms()
         {
-            this.width = Class_Function.ReadIniInt("分辨率", "x", "1024");
-            this.height = Class_Function.ReadIniInt("分辨率", "y", "768");
-            this.toolcmb_size.Text = this.width.ToString() + "×" + this.height.ToString();
-            this.size = new Size(this.width, this.height);
+            this.displayWidth = Class_Function.ReadIniInt("分辨率", "x", "1024");
+            this.displayHeight = Class_Function.ReadIniInt("分辨率", "y", "768");
+            this.toolcmb_size.Text = this.displayWidth.ToString() + "×" + this.displayHeight.ToString();
+            this.displaySize = new Size(this.displayWidth, this.displayHeight);
             // The display forms are created and sized before being listed. list_form holds them in
             // the order score, result, home, then round choice if present.
             MyPublicVar.Frm_score = new Form1();
@@ -373,9 +373,9 @@ namespace Evaluation_system_of_judges
             MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_score.toolbar_UserControlTextChange;
             MyPublicVar.Frm_score.FormClosed += this.Frm_score_FormClosed;
             this.list_form = new List<Form>();
-            MyPublicVar.Frm_score.Size = this.size;
-            MyPublicVar.Frm_result.Size = this.size;
-            MyPublicVar.Frm_home.Size = this.size;
+            MyPublicVar.Frm_score.Size = this.displaySize;
+            MyPublicVar.Frm_result.Size = this.displaySize;
+            MyPublicVar.Frm_home.Size = this.displaySize;
             this.list_form.Add(MyPublicVar.Frm_score);
             this.list_form.Add(MyPublicVar.Frm_result);
             this.list_form.Add(MyPublicVar.Frm_home);
@@ -388,7 +388,7 @@ namespace Evaluation_system_of_judges
                 MyPublicVar.Frm_choose.bool_yulan = true;
                 MyProjectPublicVar.toolbar.UserControlTextChange += MyPublicVar.Frm_choose.toolbar_UserControlTextChange;
                 MyPublicVar.Frm_choose.FormClosed += this.Frm_choose_FormClosed;
-                MyPublicVar.Frm_choose.Size = this.size;
+                MyPublicVar.Frm_choose.Size = this.displaySize;
                 this.list_form.Add(MyPublicVar.Frm_choose);
                 return;
             }
@@ -414,9 +414,9 @@ namespace Evaluation_system_of_judges
             toolcmb_size.Items.Add("1920×768");
             toolcmb_size.Items.Add("1920×1080");
             toolcmb_size.Items.Add("2160×1440");
-            // ScoreFormat runs first so the INI-driven globals and controls are set before the
+            // LoadSettings runs first so the INI-driven globals and controls are set before the
             // data loaders that follow.
-            ScoreFormat();
+            LoadSettings();
             IniSet();
             LoadData();
             inipingwei();
@@ -429,11 +429,11 @@ namespace Evaluation_system_of_judges
             MyProjectPublicVar.toolbar.Show();
             CheckAllDevice();
         }
-        private void ShowForm(string str_flag)
+        private void ShowForm(string formName)
         {
-            // str_flag must be one of the four names below. Any other value leaves form null.
+            // formName must be one of the four names below. Any other value leaves form null.
             Form form = null;
-            if (str_flag == "Form2")
+            if (formName == "Form2")
             {
                 if (MyPublicVar.Frm_result == null)
                 {
@@ -441,7 +441,7 @@ namespace Evaluation_system_of_judges
                 }
                 form = MyPublicVar.Frm_result;
             }
-            if (str_flag == "Form1")
+            if (formName == "Form1")
             {
                 if (MyPublicVar.Frm_score == null)
                 {
@@ -449,7 +449,7 @@ namespace Evaluation_system_of_judges
                 }
                 form = MyPublicVar.Frm_score;
             }
-            if (str_flag == "Frm_Choose")
+            if (formName == "Frm_Choose")
             {
                 if (MyPublicVar.Frm_choose == null)
                 {
@@ -462,7 +462,7 @@ namespace Evaluation_system_of_judges
                 MyPublicVar.Frm_choose.btn_exit.Visible = true;
                 form = MyPublicVar.Frm_choose;
             }
-            if (str_flag == "Frm_Home")
+            if (formName == "Frm_Home")
             {
                 if (MyPublicVar.Frm_home == null)
                 {
@@ -472,7 +472,7 @@ namespace Evaluation_system_of_judges
             }
             // Screen index 1 is treated as the display screen whenever more than one screen
             // exists.
-            if (Screen.AllScreens.Count<Screen>() > 1)
+            if (Screen.AllScreens.Length > 1)
             {
                 try
                 {
@@ -500,17 +500,17 @@ namespace Evaluation_system_of_judges
                 // On a single screen the display forms cover the console. Clicking the result or
                 // home form brings the control forms back to the front. The score form shows its
                 // own button panel so it can be worked directly.
-                if (str_flag == "Form2")
+                if (formName == "Form2")
                 {
                     form.Click -= new EventHandler(this.Frm_Result_Click);
                     form.Click += new EventHandler(this.Frm_Result_Click);
                 }
-                if (str_flag == "Frm_Home")
+                if (formName == "Frm_Home")
                 {
                     form.Click -= new EventHandler(this.Frm_Home_Click);
                     form.Click += new EventHandler(this.Frm_Home_Click);
                 }
-                if (str_flag == "Form1")
+                if (formName == "Form1")
                 {
                     MyPublicVar.Frm_score.pl_btn.Visible = true;
                 }
@@ -582,14 +582,14 @@ namespace Evaluation_system_of_judges
                     Frm_msg.show("提示！", "试用版成绩会有误差", 1);
                     // Scoring is forwarded to the score form only when a second screen exists and
                     // the contest has started. Otherwise the click does nothing.
-                    if (Screen.AllScreens.Count<Screen>() > 1 && MyProjectPublicVar.bool_start)
+                    if (Screen.AllScreens.Length > 1 && MyProjectPublicVar.bool_start)
                     {
                         MyPublicVar.Frm_score.btn_score_Click(sender, e);
                         return;
                     }
                 }
             }
-            else if (Screen.AllScreens.Count<Screen>() > 1 && MyProjectPublicVar.bool_start)
+            else if (Screen.AllScreens.Length > 1 && MyProjectPublicVar.bool_start)
             {
                 MyPublicVar.Frm_score.btn_score_Click(sender, e);
             }
@@ -608,13 +608,13 @@ namespace Evaluation_system_of_judges
         }
         private void btn_keep_Click(object sender, EventArgs e)
         {
-            string text = this.txt_name.Text.Trim();
-            string text2 = this.txt_width.Text.Trim();
-            if (string.IsNullOrEmpty(text))
+            string headerText = this.txt_name.Text.Trim();
+            string widthText = this.txt_width.Text.Trim();
+            if (string.IsNullOrEmpty(headerText))
             {
                 return;
             }
-            if (string.IsNullOrEmpty(text2))
+            if (string.IsNullOrEmpty(widthText))
             {
                 return;
             }
@@ -622,30 +622,29 @@ namespace Evaluation_system_of_judges
             {
                 return;
             }
-            // Despite its name, rowindex holds a column index. Columns above 1 map to INI key c -
-            // 1, and columns 0 and 1 both map to key 0. For example, column 5 writes "shuju4" and
-            // "width4".
-            this.rowindex = this.GridView_UserInfo.CurrentCell.ColumnIndex;
-            this.GridView_UserInfo.Columns[this.rowindex].HeaderText = text;
+            // Columns above 1 map to INI key c - 1, and columns 0 and 1 both map to key 0. For
+            // example, column 5 writes "shuju4" and "width4".
+            this.editColumnIndex = this.GridView_UserInfo.CurrentCell.ColumnIndex;
+            this.GridView_UserInfo.Columns[this.editColumnIndex].HeaderText = headerText;
             // float.Parse throws FormatException on text it cannot read. The KeyPress handler on
             // txt_width only filters keys as they are typed.
-            this.GridView_UserInfo.Columns[this.rowindex].FillWeight = float.Parse(text2);
-            int num = 0;
-            if (this.rowindex > 1)
+            this.GridView_UserInfo.Columns[this.editColumnIndex].FillWeight = float.Parse(widthText);
+            int iniIndex = 0;
+            if (this.editColumnIndex > 1)
             {
-                num = this.rowindex - 1;
+                iniIndex = this.editColumnIndex - 1;
             }
-            Class_Function.WriteIni("数据", "shuju" + num.ToString(), text);
-            Class_Function.WriteIni("数据", "width" + num.ToString(), text2);
+            Class_Function.WriteIni("数据", "shuju" + iniIndex.ToString(), headerText);
+            Class_Function.WriteIni("数据", "width" + iniIndex.ToString(), widthText);
             this.btn_keep.Enabled = false;
             this.btn_updata.Enabled = true;
             this.txt_name.Enabled = false;
             this.txt_width.Enabled = false;
             // Only columns 2 to 9 have an edit label, named lb_1 to lb_8. Controls.Find searches
             // only direct children of group_userinfo, and [0] throws if no control has that name.
-            if (this.rowindex > 1 && this.rowindex < 10)
+            if (this.editColumnIndex > 1 && this.editColumnIndex < 10)
             {
-                ((Label)this.group_userinfo.Controls.Find("lb_" + (this.rowindex - 1).ToString(), false)[0]).Text = text + ":";
+                ((Label)this.group_userinfo.Controls.Find("lb_" + (this.editColumnIndex - 1).ToString(), false)[0]).Text = headerText + ":";
             }
         }
         private void txt_width_KeyPress(object sender, KeyPressEventArgs e)
@@ -676,10 +675,10 @@ namespace Evaluation_system_of_judges
             Class_Function.WriteIni("数据", "是否可见" + (columnIndex - 1).ToString(), "False");
             if (columnIndex > 1 && columnIndex < 10)
             {
-                Label value = (Label)this.group_userinfo.Controls.Find("lb_" + (columnIndex - 1).ToString(), false)[0];
-                TextBox value2 = (TextBox)this.group_userinfo.Controls.Find("txt_data" + (columnIndex - 1).ToString(), false)[0];
-                value.Visible = false;
-                value2.Visible = false;
+                Label lb = (Label)this.group_userinfo.Controls.Find("lb_" + (columnIndex - 1).ToString(), false)[0];
+                TextBox tb = (TextBox)this.group_userinfo.Controls.Find("txt_data" + (columnIndex - 1).ToString(), false)[0];
+                lb.Visible = false;
+                tb.Visible = false;
             }
         }
         private void btn_add_Click(object sender, EventArgs e)
@@ -693,14 +692,14 @@ namespace Evaluation_system_of_judges
                 {
                     this.GridView_UserInfo.Columns[i].Visible = true;
                     Class_Function.WriteIni("数据", "是否可见" + (i - 1).ToString(), "True");
-                    if (i <= 1 || i >= 10)
+                    if (i >= 10)
                     {
                         break;
                     }
-                    Label value = (Label)this.group_userinfo.Controls.Find("lb_" + (i - 1).ToString(), false)[0];
-                    TextBox value2 = (TextBox)this.group_userinfo.Controls.Find("txt_data" + (i - 1).ToString(), false)[0];
-                    value.Visible = true;
-                    value2.Visible = true;
+                    Label lb = (Label)this.group_userinfo.Controls.Find("lb_" + (i - 1).ToString(), false)[0];
+                    TextBox tb = (TextBox)this.group_userinfo.Controls.Find("txt_data" + (i - 1).ToString(), false)[0];
+                    lb.Visible = true;
+                    tb.Visible = true;
                     return;
                 }
             }

@@ -11,8 +11,8 @@ namespace UsbLibrary
 {
     public class UsbHidPort : Component
     {
-        private const int WmDevicechange = 0x0219;
-        private const int DbtDeviceremovecomplete = 0x8004;
+        private const int WM_DEVICECHANGE = 0x0219;
+        private const int DBT_DEVICEREMOVECOMPLETE = 0x8004;
 
         /// <summary>Screen slot for each keypad, by keypad index (keypad id - 1).</summary>
         public string[] parm = new string[64];
@@ -53,7 +53,7 @@ namespace UsbLibrary
 
         public void ParseMessages(ref Message m)
         {
-            if (m.Msg == WmDevicechange && (int)m.WParam == DbtDeviceremovecomplete)
+            if (m.Msg == WM_DEVICECHANGE && (int)m.WParam == DBT_DEVICEREMOVECOMPLETE)
             {
                 OnDeviceRemoved?.Invoke(this, EventArgs.Empty);
             }
