@@ -42,47 +42,47 @@ namespace Evaluation_system_of_judges
 
             // The designer position is the default, so a missing ini entry keeps the designed
             // layout.
-            left = Class_Function.ReadIniInt("排名", "left", dataGridView1.Location.X.ToString());
-            top = Class_Function.ReadIniInt("排名", "top", dataGridView1.Location.Y.ToString());
+            gridLeft = Class_Function.ReadIniInt("排名", "left", dataGridView1.Location.X.ToString());
+            gridTop = Class_Function.ReadIniInt("排名", "top", dataGridView1.Location.Y.ToString());
 
-            width = Class_Function.ReadIniInt("排名", "width", dataGridView1.Width.ToString());
-            height = Class_Function.ReadIniInt("排名", "height", dataGridView1.Height.ToString());
+            gridWidth = Class_Function.ReadIniInt("排名", "width", dataGridView1.Width.ToString());
+            gridHeight = Class_Function.ReadIniInt("排名", "height", dataGridView1.Height.ToString());
 
 
             screenwidth = Class_Function.ReadIniInt("分辨率", "x", "1366");
             screenheight = Class_Function.ReadIniInt("分辨率", "y", "768");
 
-            if (width >= screenwidth)
+            if (gridWidth >= screenwidth)
             {
                 // Convert.ToInt32 rounds halves to even, so a 1366-wide screen gives 1024 and a
                 // 768-high screen gives 576.
-                width = Convert.ToInt32(screenwidth * 0.75);
+                gridWidth = Convert.ToInt32(screenwidth * 0.75);
             }
-            if (height >= screenheight)
+            if (gridHeight >= screenheight)
             {
-                height = Convert.ToInt32(screenheight * 0.75);
+                gridHeight = Convert.ToInt32(screenheight * 0.75);
             }
 
 
-            // Only a left edge past the screen is pulled back, to screenwidth - width. A left
+            // Only a left edge past the screen is pulled back, to screenwidth - gridWidth. A left
             // inside the screen is kept even if the table's right edge runs off.
-            if (left > screenwidth)
+            if (gridLeft > screenwidth)
             {
-                left = screenwidth - width;
+                gridLeft = screenwidth - gridWidth;
             }
-            if (left < 0)
+            if (gridLeft < 0)
             {
-                left = 0;
+                gridLeft = 0;
             }
-            if (top > screenheight)
+            if (gridTop > screenheight)
             {
-                top = screenheight - height;
+                gridTop = screenheight - gridHeight;
             }
-            if (top < 0)
+            if (gridTop < 0)
             {
-                top = 0;
+                gridTop = 0;
             }
-            dataGridView1.SetBounds(left, top, width, height);
+            dataGridView1.SetBounds(gridLeft, gridTop, gridWidth, gridHeight);
 
             DealdbImg.SetPhoto(this, "3", "系统设置");
 
@@ -116,19 +116,19 @@ namespace Evaluation_system_of_judges
         {
             //{0} d.最后得分
             string sql = "select * from  (SELECT e.place AS 名次,d.id, d.数据1, d.数据2, d.数据3, d.数据4, d.数据5, d.数据6, d.数据7, d.数据8, {0} d.最后得分  FROM (select a.id,count(b.id)+1 as place from 最后得分 a left join 最后得分 b on a.最后得分 < b.最后得分 group by a.id) AS e INNER JOIN 最后得分 AS d ON e.id = d.id ) as f order by 名次";
-            DataTable dt01 = MyMc.getDataTable("select ID,别名 from 环节设置");
-            int count = dt01.Rows.Count;
-            string strsql = "";
+            DataTable roundTable = MyMc.getDataTable("select ID,别名 from 环节设置");
+            int roundCount = roundTable.Rows.Count;
+            string roundColumns = "";
             // Per-round columns are added only when there is more than one round. With one or zero
             // rounds the table has no round columns and the final score sits at grid index 10.
-            if (count > 1)
+            if (roundCount > 1)
             {
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < roundCount; i++)
                 {
-                    strsql += " '' as 第" + (i + 1) + "轮成绩,";
+                    roundColumns += " '' as 第" + (i + 1) + "轮成绩,";
                 }
             }
-            dt = MyMc.getDataTable(string.Format(sql, strsql));
+            dt = MyMc.getDataTable(string.Format(sql, roundColumns));
             for (int i = 0; i < dt.Rows.Count; i++)
             { dt.Rows[i]["最后得分"] = string.Format(Class_Function.str_format, Double.Parse(dt.Rows[i]["最后得分"].ToString())); }
             // Column 0 reads the 是否可见0 and shuju0 keys of the console's first column; the loop
@@ -136,11 +136,11 @@ namespace Evaluation_system_of_judges
             dataGridView1.Columns[0].Visible = Class_Function.ReadIniBool("数据", "是否可见0", "True");
             dataGridView1.Columns[0].HeaderText = Class_Function.ReadIniStr("数据", "shuju0", "数据列");
             dataGridView1.DataSource = dt;
-            if (count > 1)
+            if (roundCount > 1)
             {
                 // The final-score column index moves right by one for each round column, so it
-                // sits at 10 + count.
-                dataGridView1.Columns[10 + count].HeaderText = Class_Function.ReadIniStr("数据", "shuju9", "最后得分");
+                // sits at 10 + roundCount.
+                dataGridView1.Columns[10 + roundCount].HeaderText = Class_Function.ReadIniStr("数据", "shuju9", "最后得分");
             }
             else
             {
@@ -158,37 +158,34 @@ namespace Evaluation_system_of_judges
             // This is set after the visibility loop, so no ini entry can make the id column
             // visible.
             dataGridView1.Columns["id"].Visible = false;
-            if (count > 1)
+            if (roundCount > 1)
             {
-                for (int i = 10; i < 10 + count; i++)
+                for (int i = 10; i < 10 + roundCount; i++)
                 {
-                    dataGridView1.Columns[i].HeaderText = dt01.Rows[i - 10]["别名"].ToString() + "得分";
+                    dataGridView1.Columns[i].HeaderText = roundTable.Rows[i - 10]["别名"].ToString() + "得分";
                     dataGridView1.Columns[i].FillWeight = 10;
                 }
 
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < roundCount; i++)
                 {
                     for (int j = 0; j < dt.Rows.Count; j++)
                     {
-                        double d1;
+                        double score;
                         // This runs one query per round per contestant, so 3 rounds and 20
                         // contestants make 60 queries. A round with no parsable score leaves that
                         // cell empty.
-                        object obj =  MyMc.getnumsql("select 分数 from 成绩 where 环节=" + int.Parse(dt01.Rows[i]["id"].ToString()) + " and 选手=" + int.Parse(dt.Rows[j]["ID"].ToString()));
-                        if (obj != null && double.TryParse(obj.ToString(), out d1))
+                        object scoreValue =  MyMc.getnumsql("select 分数 from 成绩 where 环节=" + int.Parse(roundTable.Rows[i]["id"].ToString()) + " and 选手=" + int.Parse(dt.Rows[j]["ID"].ToString()));
+                        if (scoreValue != null && double.TryParse(scoreValue.ToString(), out score))
                         {
                             // In the DataTable, 名次 is column 0, id is 1 and 数据1 to 数据8 are 2 to 9,
                             // so the round placeholders start at index 10; i + 10 is round i.
-                            dt.Rows[j][i + 10] = string.Format(Class_Function.str_format, d1);
+                            if (score >= 1)
                             {
-                                if (d1 >= 1)
-                                {
-                                    dt.Rows[j][i + 10] = string.Format(Class_Function.str_format, d1);
-                                }
-                                else
-                                {
-                                    dt.Rows[j][i + 10] = "0" + string.Format(Class_Function.str_format, d1);
-                                }
+                                dt.Rows[j][i + 10] = string.Format(Class_Function.str_format, score);
+                            }
+                            else
+                            {
+                                dt.Rows[j][i + 10] = "0" + string.Format(Class_Function.str_format, score);
                             }
 
                         }
@@ -705,10 +702,10 @@ namespace Evaluation_system_of_judges
 
         }
 
-        private int top;
-        private int left;
-        private int width = 200;
-        private int height = 100;
+        private int gridTop;
+        private int gridLeft;
+        private int gridWidth = 200;
+        private int gridHeight = 100;
 
         private int screenwidth = 1366;
         private int screenheight = 768;

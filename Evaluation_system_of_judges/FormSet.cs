@@ -96,7 +96,7 @@ namespace Evaluation_system_of_judges
                 {
                     //TCP模式
                     //打开TCP设备
-                    if (!HidApiClass.SWNetApi.SWNet_OpenDevice("192.168.1.250", Convert.ToUInt16("60000")))
+                    if (!HidApiClass.SWNetApi.SWNet_OpenDevice("192.168.1.250", 60000))
                     {
                         Frm_msg.show("提示！", "打开失败！", 1);
                         return;
@@ -143,9 +143,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e">事件参数</param>
         private void btn_read_Click(object sender, EventArgs e)
         {
-            Byte[] pPackage;
-
-            pPackage = new Byte[64];
+            Byte[] pPackage = new Byte[64];
 
             if (this.lab_tip.Text == "请用USB线连接基站")
             {//usb
@@ -167,8 +165,8 @@ namespace Evaluation_system_of_judges
             // Byte 1 carries the transfer mode. The format adds a trailing space, hence the Trim:
             // 0x00 gives "00 " and reads as USB, while any other value, such as 0x01 giving "01",
             // reads as TCP.
-            String txtDevType = String.Format("{0:X2} ", pPackage[1]);//把字节转换为无符号十六进制
-            if (txtDevType.Trim() == "00")
+            String modeHex = String.Format("{0:X2} ", pPackage[1]);//把字节转换为无符号十六进制
+            if (modeHex.Trim() == "00")
             {
                 this.txt_msg.Text = this.txt_msg.Text + "当前数据传输模式：USB" + "\r\n";
             }
@@ -186,8 +184,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e">事件参数</param>
         private void btn_write_Click(object sender, EventArgs e)
         {
-            Byte[] pPackage;
-            pPackage = new Byte[64];
+            Byte[] pPackage = new Byte[64];
             // Fixed parameter bytes. Only byte 1, the mode, differs between the branches, matching
             // what the read decodes: 0 for USB, 1 for TCP.
             pPackage[0] = 0;

@@ -16,10 +16,7 @@ namespace Evaluation_system_of_judges
             pictureBox1.BackgroundImage = QuizshowRegClass.PublicRegVar.proinfo.ad;
 
            
-            if (MyProjectPublicVar.size != null)
-            {
-                this.Size = MyProjectPublicVar.size;
-            }
+            this.Size = MyProjectPublicVar.size;
           DealdbImg.SetPhoto(this, "7", "系统设置");
             initialize();
         }
@@ -212,17 +209,17 @@ namespace Evaluation_system_of_judges
             if (keyData == Keys.Return)
             {
 
-                int keydata = 0;
+                int xuhao = 0;
 
                 if (!string.IsNullOrEmpty(this.PressStr))
                 {
-                    if (int.TryParse(this.PressStr, out keydata))
+                    if (int.TryParse(this.PressStr, out xuhao))
                     {
                         // The buffer is cleared even when no enabled button has that number, so a
                         // wrong entry does not carry over.
                         PressStr = "";
 
-                        BasicControl control = this.list.Find(s => (s.xuhao == keydata));
+                        BasicControl control = this.list.Find(s => (s.xuhao == xuhao));
 
                         if (control != null && control.Enabled)
                         {
@@ -244,13 +241,13 @@ namespace Evaluation_system_of_judges
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        public void Frm_TitleChoose_KeyPress(object sender, KeyPressEventArgs e)
+        public void Frm_Choose_KeyPress(object sender, KeyPressEventArgs e)
         {
 
-            // Character 27 is Esc, and it acts like the 返回 menu item.
-            if (e.KeyChar == (Char)27) 
+            // Esc acts like the 返回 menu item.
+            if (e.KeyChar == (char)Keys.Escape) 
             {
-                this.返回ToolStripMenuItem_Click((object)this.label1, new EventArgs());
+                this.返回ToolStripMenuItem_Click(this.label1, new EventArgs());
             }
 
             if (e.KeyChar >= '0' && e.KeyChar <= '9')
@@ -273,21 +270,21 @@ namespace Evaluation_system_of_judges
         {
             int geshu = 1, hangjianju = 0, liejianju = 0;
 
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text.ToString(), out geshu) || geshu < 1)
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_geshu.Text, out geshu) || geshu < 1)
             {
                 return;
             }
 
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_hangjianju.Text.ToString(), out hangjianju))
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_hangjianju.Text, out hangjianju))
             {
                 return;
             }
 
-            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_liejianju.Text.ToString(), out liejianju))
+            if (!int.TryParse(MyProjectPublicVar.toolbar.txt_liejianju.Text, out liejianju))
             {
                 return;
             }
-            int cont = 0;
+            int clampCount = 0;
 
             int X = this.list[0].Location.X;
             int Y = this.list[0].Location.Y;
@@ -306,7 +303,7 @@ namespace Evaluation_system_of_judges
                 if (x > MyProjectPublicVar.size.Width)
                 {
                     x = MyProjectPublicVar.size.Width - W;
-                    cont++;
+                    clampCount++;
                 }
 
                 y = Y + (H - 3 + liejianju) * ((i - 1) / geshu);
@@ -314,7 +311,7 @@ namespace Evaluation_system_of_judges
                 if (y > MyProjectPublicVar.size.Height)
                 {
                     y = MyProjectPublicVar.size.Height - H;
-                    cont++;
+                    clampCount++;
                 }
 
                 System.Drawing.Point point = new System.Drawing.Point(x, y);
@@ -325,10 +322,10 @@ namespace Evaluation_system_of_judges
 
             }
 
-            // cont counts clamps, not buttons, so a button clamped on both axes adds 2.
-            if (cont > 0)
+            // clampCount counts clamps, not buttons, so a button clamped on both axes adds 2.
+            if (clampCount > 0)
             {
-                Paway.Windows.Forms.Frm_msg.show("提示！", "有" + cont.ToString() + "评委处于界面最下边", 1);
+                Paway.Windows.Forms.Frm_msg.show("提示！", "有" + clampCount.ToString() + "评委处于界面最下边", 1);
             }
         }
 
@@ -578,7 +575,7 @@ namespace Evaluation_system_of_judges
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Load += new System.EventHandler(this.Frm_Choose_Load);
-            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Frm_TitleChoose_KeyPress);
+            this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.Frm_Choose_KeyPress);
             this.contextMenuStrip1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             this.ResumeLayout(false);
