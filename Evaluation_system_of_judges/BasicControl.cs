@@ -203,14 +203,14 @@ namespace Evaluation_system_of_judges
         /// <param name="e"></param>
         private void button1_Click(object sender, EventArgs e)
         {
-            string str = tb_name.Text.Trim();
-            if (String.IsNullOrEmpty(str))
+            string newName = tb_name.Text.Trim();
+            if (String.IsNullOrEmpty(newName))
                 return;
             tb_name.Visible = false;
             button1.Visible = false;
             Lb_Name.Visible = true;
-            this.Str_name = str;
-            MyMc.getsqlcom("update 环节设置 set 别名='" + str.Replace("'", "''") + "' where id=" + ID);
+            this.Str_name = newName;
+            MyMc.getsqlcom("update 环节设置 set 别名='" + newName.Replace("'", "''") + "' where id=" + ID);
         }
 
         /// <summary>

@@ -37,14 +37,14 @@ namespace Evaluation_system_of_judges
             int y = Math.Max(0, Math.Min(area.Height - c.Height, c.Top + e.Y - start.Y));
             c.Location = new Point(x, y);
             string section = c.Tag.ToString();
-            string num = "";
+            string xuhao = "";
             if (c is Control_Pw || c is BasicControl)
             {
-                num = section;
+                xuhao = section;
                 section = c is Control_Pw ? "评委" : "环节设置";
             }
-            Class_Function.WriteIni(section, "left" + num, x.ToString());
-            Class_Function.WriteIni(section, "top" + num, y.ToString());
+            Class_Function.WriteIni(section, "left" + xuhao, x.ToString());
+            Class_Function.WriteIni(section, "top" + xuhao, y.ToString());
         }
 
         public void MyMouseLeave(object sender, EventArgs e)

@@ -232,7 +232,7 @@ namespace Evaluation_system_of_judges
             this.Padding = new System.Windows.Forms.Padding(12, 9, 12, 9);
             this.Size = new System.Drawing.Size(337, 82);
             this.Tag = "规则";
-            this.Load += new System.EventHandler(this.Control_Biaoqian_Load);
+            this.Load += new System.EventHandler(this.Control_BQ_Load);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);
 

@@ -53,7 +53,7 @@ namespace Evaluation_system_of_judges
         #endregion
         #region 加载窗口显示格式
         //加载界面
-        private void Control_Biaoqian_Load(object sender, EventArgs e)
+        private void Control_BQ_Load(object sender, EventArgs e)
         {
             // Only these two Tags get a str_id. For any other Tag, str_id stays null when passed
             // to the image calls.
@@ -67,19 +67,19 @@ namespace Evaluation_system_of_judges
                     break;
             }
         }
-        string str;
+        string section;
         //设置窗口的格式
         public void SetFormat()
         {
             try
             {
-                // The menu handlers write to the section named by str. That means SetFormat must
-                // run once before they are used, or their writes go to a null section.
-                str = this.Tag.ToString();
+                // The menu handlers write to the section named by the Tag. That means SetFormat
+                // must run once before they are used, or their writes go to a null section.
+                section = this.Tag.ToString();
                 // When its section's "是否可见" value is false, nothing below runs, so its bounds,
                 // colours and font stay as they were. Visible is not asked: it is false for every
                 // label while its form is being built and not yet shown.
-                if (!Class_Function.ReadIniBool(str, "是否可见", true.ToString())) { return; }
+                if (!Class_Function.ReadIniBool(section, "是否可见", "True")) { return; }
 
                 if (this._bool_setimage)
                 {
@@ -88,20 +88,20 @@ namespace Evaluation_system_of_judges
                     // used, defaulting to White.
                     if (!DealdbImg.SetPhoto(this, this.str_id, "系统设置"))
                     {
-                        this.BackColor = Class_Function.ReadIniColor(str, "背景颜色", "White");
+                        this.BackColor = Class_Function.ReadIniColor(section, "背景颜色", "White");
                     }
                     else
                     {
                         this.BackColor = Color.Transparent;
                     }
                 }
-                int x = Class_Function.ReadIniInt(str, "left", 0.ToString());
-                int y = Class_Function.ReadIniInt(str, "top", 0.ToString());
-                int width = Class_Function.ReadIniInt(str, "width", 100.ToString());
-                int height = Class_Function.ReadIniInt(str, "height", 80.ToString());
+                int x = Class_Function.ReadIniInt(section, "left", "0");
+                int y = Class_Function.ReadIniInt(section, "top", "0");
+                int width = Class_Function.ReadIniInt(section, "width", "100");
+                int height = Class_Function.ReadIniInt(section, "height", "80");
 
-                int formx = Class_Function.ReadIniInt("分辨率", "x", 1024.ToString());
-                int formy = Class_Function.ReadIniInt("分辨率", "y", 768.ToString());
+                int formx = Class_Function.ReadIniInt("分辨率", "x", "1024");
+                int formy = Class_Function.ReadIniInt("分辨率", "y", "768");
                 // The size is capped before the position is checked, so formx - width below is
                 // always positive. For example, width 1200 on a 1024 screen becomes 768.
                 if (width >= formx)
@@ -135,9 +135,9 @@ namespace Evaluation_system_of_judges
                 this.SetBounds(x, y, width, height);
 
 
-                this.lab.ForeColor = Class_Function.ReadIniColor(str, "颜色", "Black");
-                this.lab.Font = Class_Function.ReadIniFont(str, "字体", "微软雅黑, 14pt, style=Bold");
-                this.lab.TextAlign = Class_Function.ReadIniTextAlign(str, "对齐方式", "中中");
+                this.lab.ForeColor = Class_Function.ReadIniColor(section, "颜色", "Black");
+                this.lab.Font = Class_Function.ReadIniFont(section, "字体", "微软雅黑, 14pt, style=Bold");
+                this.lab.TextAlign = Class_Function.ReadIniTextAlign(section, "对齐方式", "中中");
             }
             catch (Exception e)
             {
@@ -151,12 +151,12 @@ namespace Evaluation_system_of_judges
         //设置文本字体格式
         private void 设置字体ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.SetFont(this.str, "字体", lab);
+            Class_Function.SetFont(this.section, "字体", lab);
         }
         //设置文本颜色
         private void 设置颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Class_Function.SetColor(str, "颜色", lab);
+            Class_Function.SetColor(section, "颜色", lab);
         }
         //设置背景LOGO
         private void 设置背景图片ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -183,40 +183,40 @@ namespace Evaluation_system_of_judges
         {
             // Each code is vertical then horizontal, the same form as SetFormat's default "中中".
             this.lab.TextAlign = ContentAlignment.MiddleLeft;
-            Class_Function.WriteIni(str, "对齐方式", "中左");
+            Class_Function.WriteIni(section, "对齐方式", "中左");
         }
         //居中
         private void 居中ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.lab.TextAlign = ContentAlignment.MiddleCenter;
-            Class_Function.WriteIni(str, "对齐方式", "中中");
+            Class_Function.WriteIni(section, "对齐方式", "中中");
 
         }
         //右对齐
         private void 右对齐ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.lab.TextAlign = ContentAlignment.MiddleRight;
-            Class_Function.WriteIni(str, "对齐方式", "中右");
+            Class_Function.WriteIni(section, "对齐方式", "中右");
         }
         //上面
         //上左
         private void 垂直居左水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.TopLeft;
-            Class_Function.WriteIni(str, "对齐方式", "上左");
+            Class_Function.WriteIni(section, "对齐方式", "上左");
         }
         //上中
         private void 直居左水平居右ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.TopCenter;
-            Class_Function.WriteIni(str, "对齐方式", "上中");
+            Class_Function.WriteIni(section, "对齐方式", "上中");
 
         }
         //上右
         private void 直居左水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.TopRight;
-            Class_Function.WriteIni(str, "对齐方式", "上右");
+            Class_Function.WriteIni(section, "对齐方式", "上右");
 
         }
         //下面
@@ -224,21 +224,21 @@ namespace Evaluation_system_of_judges
         private void 垂直居右水平居左ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.BottomLeft;
-            Class_Function.WriteIni(str, "对齐方式", "下左");
+            Class_Function.WriteIni(section, "对齐方式", "下左");
 
         }
         //下中
         private void 垂直居右水平居中ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.BottomCenter;
-            Class_Function.WriteIni(str, "对齐方式", "下中");
+            Class_Function.WriteIni(section, "对齐方式", "下中");
 
         }
         //下右
         private void 垂直居右水平居右ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             lab.TextAlign = ContentAlignment.BottomRight;
-            Class_Function.WriteIni(str, "对齐方式", "下右");
+            Class_Function.WriteIni(section, "对齐方式", "下右");
         }
         #endregion
 
@@ -246,7 +246,7 @@ namespace Evaluation_system_of_judges
         private void 设置背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The image is cleared only when SetColor reports that a colour was chosen.
-            if (Class_Function.SetColor(str, "背景颜色", this))
+            if (Class_Function.SetColor(section, "背景颜色", this))
             {
                 DealdbImg.SetNullImage(this, str_id, "系统设置", false);
                 SetFormat();
@@ -258,7 +258,7 @@ namespace Evaluation_system_of_judges
         {
             // Transparent is saved under the same key that SetFormat reads for the background
             // colour. The image is then cleared and the format reapplied so the change shows.
-            Class_Function.WriteIni(this.str, "背景颜色", new ColorConverter().ConvertToInvariantString(Color.Transparent));
+            Class_Function.WriteIni(this.section, "背景颜色", new ColorConverter().ConvertToInvariantString(Color.Transparent));
             DealdbImg.SetNullImage(this, str_id, "系统设置", false);
             SetFormat();
         }

@@ -15,7 +15,7 @@ namespace Evaluation_system_of_judges
         MyModule MyMc = new MyModule();
         string _str_name;
         bool _Bool_Pic_Pw;
-        double _str_score;
+        double _score;
         public int ID;
         public int xuhao;
         bool _bool_Edit;
@@ -190,12 +190,12 @@ namespace Evaluation_system_of_judges
         /// 评委打分
         /// </summary>
         [DefaultValue(true), Description("评委打分"), Category("分数")]
-        public double Str_Score
+        public double Score
         {
-            get { return _str_score; }
+            get { return _score; }
             set
             {
-                _str_score = value;
+                _score = value;
                 // A score of zero is shown as an empty box, so zero and no score look the same
                 // here.
                 if (value != 0)
@@ -248,7 +248,7 @@ namespace Evaluation_system_of_judges
             }
         }
         #endregion
-        #region 换评委照片ToolStripMenuItem_Click
+        #region 更换照片ToolStripMenuItem_Click
         /// <summary>
         /// 换评委照片保存
         /// </summary>
@@ -267,7 +267,7 @@ namespace Evaluation_system_of_judges
         /// <param name="e"></param>
         private void tb_score_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Class_Function.Bool_Dec(tb_score, e);
+            Class_Function.FilterDecimalKey(tb_score, e);
         }
         #endregion
         #region 设置姓名字体ToolStripMenuItem_Click
@@ -371,7 +371,7 @@ namespace Evaluation_system_of_judges
             MyMc.getsqlcom("update 评委信息 set 评委姓名='"+str_name.Replace("'", "''")+"' where id="+ID);
         }
 
-        public void Control_GotFocus(object sender, EventArgs e)
+        public void FocusScoreBox(object sender, EventArgs e)
         {
             tb_score.Focus();
         }
@@ -387,7 +387,7 @@ namespace Evaluation_system_of_judges
         {
             // Skipped when the box is empty or the score sheet is not open.
             if (!string.IsNullOrEmpty(tb_score.Text)&& MyPublicVar.Frm_score!=null )
-            Str_Score = double.Parse(tb_score.Text);
+            Score = double.Parse(tb_score.Text);
         }
 
         private void tb_score_TextChanged(object sender, EventArgs e)
@@ -401,7 +401,7 @@ namespace Evaluation_system_of_judges
             // zeros after a point, so partial input such as "9." or "9.50" is not parsed
             // mid-typing. The box's own judge takes the score, so deleting an earlier judge does
             // not shift it onto another.
-            Str_Score = double.Parse(tb_score.Text);
+            Score = double.Parse(tb_score.Text);
         }
     }
 }

@@ -756,7 +756,7 @@ namespace Evaluation_system_of_judges
             List<double> l_temp = MyMc.getMysqlcom(l_sql);
             for (int i = 0; i < list.Count; i++)
             {
-                list[i].Str_Score = l_temp[i];
+                list[i].Score = l_temp[i];
             }
             if (this.pic_Zp.Visible)///显示选手照片又可见时
             {
@@ -1576,7 +1576,7 @@ namespace Evaluation_system_of_judges
             {
                 double sc = 0;
                 double.TryParse(data.ToString(), out sc);
-                list[i - 1].Str_Score = sc;
+                list[i - 1].Score = sc;
             }
         }
 
@@ -1683,7 +1683,7 @@ namespace Evaluation_system_of_judges
         {
             if (list != null && list.Count > 0)
             {
-                list[0].Control_GotFocus(sender, e);
+                list[0].FocusScoreBox(sender, e);
             }
         }
 

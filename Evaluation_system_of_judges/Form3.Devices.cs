@@ -49,14 +49,14 @@ namespace Evaluation_system_of_judges
 
         private void txt_score_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter submits the score; every other key goes through Class_Function.Bool_Dec.
+            // Enter submits the score; every other key goes through Class_Function.FilterDecimalKey.
             if (e.KeyChar == '\r')
             {
                 btn_OK_Click(null, null);
             }
             else
             {
-                Class_Function.Bool_Dec(txt_score, e);
+                Class_Function.FilterDecimalKey(txt_score, e);
             }
         }
 
@@ -70,7 +70,7 @@ namespace Evaluation_system_of_judges
                   
                     // Typed scores only reach the score screen while scoring is started and that
                     // form is open. Text that is not a number makes double.Parse throw.
-                    MyPublicVar.Frm_score.list[judgeRowIndex].Str_Score =double.Parse(txt_score.Text);
+                    MyPublicVar.Frm_score.list[judgeRowIndex].Score =double.Parse(txt_score.Text);
                 }
                 // Moves selection to the next judge so scores can be typed in sequence; on the
                 // last row the selection stays put.

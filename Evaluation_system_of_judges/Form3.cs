@@ -649,7 +649,7 @@ namespace Evaluation_system_of_judges
         }
         private void txt_width_KeyPress(object sender, KeyPressEventArgs e)
         {
-            Class_Function.Bool_Dec(this.txt_width, e);
+            Class_Function.FilterDecimalKey(this.txt_width, e);
         }
         private void btn_del_Click(object sender, EventArgs e)
         {

@@ -10,7 +10,7 @@ namespace HidApiClass
 {
     internal class KeypadFeed
     {
-        private const string Variable = "JUDGES_KEYPAD_FEED";
+        private const string FeedVariable = "JUDGES_KEYPAD_FEED";
 
         private readonly Action<string> onLine;
         private volatile bool running;
@@ -25,7 +25,7 @@ namespace HidApiClass
         /// </summary>
         public static bool Connected()
         {
-            string path = Environment.GetEnvironmentVariable(Variable);
+            string path = Environment.GetEnvironmentVariable(FeedVariable);
             if (string.IsNullOrEmpty(path) || Directory.Exists(path))
             {
                 return false;
@@ -48,7 +48,7 @@ namespace HidApiClass
         public static KeypadFeed Start(Action<string> onLine)
         {
             KeypadFeed feed = new KeypadFeed(onLine);
-            string path = Environment.GetEnvironmentVariable(Variable);
+            string path = Environment.GetEnvironmentVariable(FeedVariable);
             long position = new FileInfo(path).Length;
             feed.running = true;
             Thread thread = new Thread(() => feed.Follow(path, position));

@@ -115,9 +115,9 @@ namespace Paway.Windows.Forms
             MinimizeBox = false;
             ShowInTaskbar = false;
 
-            Size text = TextRenderer.MeasureText(msg, Font, new Size(400, 0), TextFormatFlags.WordBreak);
-            int width = Math.Max(text.Width + 40, buttons.Length * 90 + 20);
-            int height = Math.Min(text.Height, 400) + 40;
+            Size textSize = TextRenderer.MeasureText(msg, Font, new Size(400, 0), TextFormatFlags.WordBreak);
+            int width = Math.Max(textSize.Width + 40, buttons.Length * 90 + 20);
+            int height = Math.Min(textSize.Height, 400) + 40;
             ClientSize = new Size(width, height + 45);
 
             Label label = new Label();

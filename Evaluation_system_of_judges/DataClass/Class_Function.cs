@@ -155,11 +155,11 @@ namespace DataClass
         /// KeyPress filter: the text box takes a decimal number only. Digits, backspace, '.' and '-'
         /// pass; '-' only as the first character; '.' not first and not a second time.
         /// </summary>
-        public static void Bool_Dec(TextBox tb, KeyPressEventArgs e)
+        public static void FilterDecimalKey(TextBox tb, KeyPressEventArgs e)
         {
             if (e.KeyChar < '0' || e.KeyChar > '9')
             {
-                if (e.KeyChar != 8 && e.KeyChar != '.' && e.KeyChar != '-')
+                if (e.KeyChar != (char)Keys.Back && e.KeyChar != '.' && e.KeyChar != '-')
                     e.Handled = true;
             }
             if (e.KeyChar == '-' && tb.Text.Length > 0)
@@ -172,10 +172,8 @@ namespace DataClass
                     e.Handled = true;
                 else
                 {
-                    float f;
-                    bool result = float.TryParse(tb.Text, out f);
-                    float res;
-                    if (!float.TryParse(tb.Text + e.KeyChar.ToString(), out res))
+                    bool result = float.TryParse(tb.Text, out _);
+                    if (!float.TryParse(tb.Text + e.KeyChar.ToString(), out _))
                         e.Handled = result;
                 }
             }

@@ -16,9 +16,9 @@ namespace DataClass
         /// </summary>
         public static bool SetPhoto(Control target, string id, string table)
         {
-            List<SqlStrParameter> l = new List<SqlStrParameter>();
-            l.Add(new SqlStrParameter("select 照片 from " + table + " where id=?", id));
-            byte[] data = new MyModule().getobjectsqlcom(l)[0] as byte[];
+            List<SqlStrParameter> queries = new List<SqlStrParameter>();
+            queries.Add(new SqlStrParameter("select 照片 from " + table + " where id=?", id));
+            byte[] data = new MyModule().getobjectsqlcom(queries)[0] as byte[];
             if (data == null || data.Length == 0)
             {
                 return false;

@@ -151,8 +151,8 @@ namespace DataClass
             using (SqliteConnection conn = Open())
             using (SqliteCommand cmd = Command(conn, sql, null))
             {
-                object obj = cmd.ExecuteScalar();
-                return obj is DBNull ? null : obj;
+                object value = cmd.ExecuteScalar();
+                return value is DBNull ? null : value;
             }
         }
 
@@ -162,16 +162,16 @@ namespace DataClass
         public List<double> getMysqlcom(List<SqlStrParameter> list)
         {
             List<double> result = new List<double>();
-            foreach (object obj in getobjectsqlcom(list))
+            foreach (object value in getobjectsqlcom(list))
             {
                 double d;
-                if (obj is double)
+                if (value is double)
                 {
-                    d = (double)obj;
+                    d = (double)value;
                 }
                 else
                 {
-                    double.TryParse(Convert.ToString(obj, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out d);
+                    double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out d);
                 }
                 result.Add(d);
             }
