@@ -133,14 +133,14 @@ namespace Evaluation_system_of_judges
             {
                 if (move == null)
                     move = new Class_Move(this.ParentForm);
-                if (value && _bool_Edit == false)
+                if (value && !_bool_Edit)
                 {
                     this.BorderStyle = BorderStyle.FixedSingle;
                     this.MouseDown += new MouseEventHandler(move.MyMouseDown);
                     this.MouseLeave += new EventHandler(move.MyMouseLeave);
                     this.MouseMove += new MouseEventHandler(move.MyMouseMove);
                 }
-                if (value == false && _bool_Edit)
+                if (!value && _bool_Edit)
                 {
                     this.BorderStyle = BorderStyle.None;
                     this.MouseDown -= new MouseEventHandler(move.MyMouseDown);
